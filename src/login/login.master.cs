@@ -13,7 +13,7 @@ namespace LorveRia.login
 
             if (Request.Cookies["moderncerez"] != null)
             {
-                Response.Redirect("../panel/panel");
+                Response.Redirect("/panel");
 
             }
         }

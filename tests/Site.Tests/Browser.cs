@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Http.Headers;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace Site.Tests;
@@ -18,7 +19,9 @@ public sealed class Browser
     public Browser(string baseUrl)
     {
         this.baseUrl = baseUrl;
-        http = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { Timeout = TimeSpan.FromMinutes(3) };
+        // Cookies carry the user's name as UTF-8 bytes, as browsers send them.
+        var handler = new SocketsHttpHandler { CookieContainer = Cookies, RequestHeaderEncodingSelector = (_, _) => Encoding.UTF8, ResponseHeaderEncodingSelector = (_, _) => Encoding.UTF8 };
+        http = new HttpClient(handler) { Timeout = TimeSpan.FromMinutes(3) };
     }
 
     public string Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, path.StartsWith("http") ? path : baseUrl + path));

@@ -31,4 +31,52 @@ public class LoginTests(Site site)
         Assert.EndsWith("/complainer/page_not_found.aspx", browser.Url.AbsolutePath);
         Assert.Contains("Sayfa Bulunamadı", browser.Html);
     }
+
+    [Fact]
+    public void SignInSetsCookieAndPanelShowsUserAndUpdates()
+    {
+        site.Sql("INSERT INTO guncelleme_tablosu (guncelleme_baslik, guncelleme_icerik) VALUES ('Sürüm 9.9', 'Yeni panel')");
+        var browser = site.SignedIn();
+        Assert.Equal("/panel/", browser.Url.AbsolutePath);
+        Assert.NotNull(browser.Cookies.GetCookies(browser.Url)["moderncerez"]);
+        Assert.Contains("Site Yöneticisi", browser.Html);
+        Assert.Contains("Sürüm 9.9", browser.Html);
+        browser.Get("/panel/kullanicilar");
+        Assert.Contains("Kullanıcılar", browser.Html);
+        Assert.Contains("Site Yöneticisi", browser.Html);
+        browser.Get("/login/giris");
+        Assert.Equal("/panel/", browser.Url.AbsolutePath);
+    }
+
+    [Fact]
+    public void SignInRefusesUnknownMailAndWrongPassword()
+    {
+        var browser = site.Browser();
+        browser.Get("/giris");
+        Assert.Contains("Mailiniz Hatalı Yada Bu Mail Adresi Yok", browser.Click("GirisYap", ("MailAdres", "yok@site.example"), ("Sifre", "x")));
+        Assert.Contains("Şifreniz Hatalı", browser.Click("GirisYap", ("MailAdres", "admin@site.example"), ("Sifre", "yanlis")));
+        Assert.Null(browser.Cookies.GetCookies(browser.Url)["moderncerez"]);
+    }
+
+    [Fact]
+    public void PanelWithoutCookieSendsToSignIn()
+    {
+        var browser = site.Browser();
+        foreach (var path in new[] { "/panel", "/panel/yonetim" })
+        {
+            browser.Get(path);
+            Assert.Equal("/giris", browser.Url.AbsolutePath);
+        }
+    }
+
+    [Fact]
+    public void SignOutRemovesCookie()
+    {
+        var browser = site.SignedIn();
+        browser.Get("/cikis");
+        Assert.Equal("/giris", browser.Url.AbsolutePath);
+        Assert.Null(browser.Cookies.GetCookies(browser.Url)["moderncerez"]);
+        browser.Get("/panel");
+        Assert.Equal("/giris", browser.Url.AbsolutePath);
+    }
 }
