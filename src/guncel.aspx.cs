@@ -10,12 +10,11 @@ namespace LorveRia
     public partial class guncel : System.Web.UI.Page
     {
         /// <summary>
-        /// Builds the news list and detail only for the /haberler path. The projelerimiz and
-        /// duyurular routes load this page but show nothing from this method.
+        /// Builds the news list and detail for the /haberler, /projelerimiz and /duyurular routes.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request.FilePath== "/haberler")
+            if (Request.FilePath== "/haberler" || Request.FilePath == "/projelerimiz" || Request.FilePath == "/duyurular")
             {
                 HaberListesi.Visible = true;
                 // haberler url si ile gelinirse seo bilgileri okunuyor
