@@ -96,7 +96,7 @@ namespace LorveRia.panel
                         FirmaTel3.Text = dr4["firma_tel_03"].ToString();
                         FirmaFax.Text = dr4["firma_fax"].ToString();
                         FirmaHarita.Text = dr4["firma_google_maps"].ToString();
-                        FirmaDurumu.SelectedItem.Value = dr4["firma_durumu"].ToString();
+                        FirmaDurumu.SelectedValue = dr4["firma_durumu"].ToString();
                         IletisimResimBG.Style.Add("background-image", dr4["firma_resim"].ToString());
                         dr4.Close();
                     }

@@ -178,7 +178,7 @@ namespace LorveRia.panel
                 if (Request.QueryString["silme"] == "tamam")
                 {
                     string tursil = Request.QueryString["tur_sil"];
-                    SqlCommand komut = new SqlCommand("DELETE FROM tur_tablosu WHERE tur_id=@tur_id ", baglan);
+                    SqlCommand komut = new SqlCommand("DELETE FROM video_tablosu WHERE video_id=@tur_id ", baglan);
                     komut.Parameters.AddWithValue("@tur_id", tursil);
                     baglan.Open();
                     komut.ExecuteNonQuery();
