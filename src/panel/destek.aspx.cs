@@ -103,7 +103,7 @@ namespace LorveRia.panel
 
                         if (reader.Read())
                         {
-                            IcerikAdı.Text = reader["destek_adi"].ToString();
+                            IcerikAdi.Text = reader["destek_adi"].ToString();
                             IcerikAciklamasi.InnerText = reader["destek_icerigi"].ToString();
                             IcerikMenusKategorisi.SelectedValue = reader["destek_linki_kodu"].ToString();
                             IcerikKonusu.Text = reader["destek_konusu"].ToString();
@@ -775,7 +775,7 @@ namespace LorveRia.panel
 
 
             // başlık
-            string linkdiger = IcerikAdı.Text;
+            string linkdiger = IcerikAdi.Text;
             //Türkçe Karakter Problemi
             linkdiger = linkdiger.Replace("A", "a");
             linkdiger = linkdiger.Replace("B", "b");
@@ -820,7 +820,7 @@ namespace LorveRia.panel
             con.Open();
 
             SqlCommand komut = new SqlCommand("INSERT INTO destek_tablosu (destek_adi, destek_icerigi, destek_linki , destek_linki_adi, destek_linki_kodu , destek_konusu , destek_resmi , destek_durumu , destek_tarihi , destek_kodu , destek_icerik_linki)VALUES(@destek_adi, @destek_icerigi, @destek_linki , @destek_linki_adi, @destek_linki_kodu,  @destek_konusu , @destek_resmi , @destek_durumu , @destek_tarihi , @destek_kodu , @destek_icerik_linki)", con);
-            komut.Parameters.AddWithValue("@destek_adi", IcerikAdı.Text);
+            komut.Parameters.AddWithValue("@destek_adi", IcerikAdi.Text);
             komut.Parameters.AddWithValue("@destek_icerigi", IcerikAciklamasi.InnerText);
             komut.Parameters.AddWithValue("@destek_linki", linkhedef);
             komut.Parameters.AddWithValue("@destek_linki_adi", IcerikMenusKategorisi.SelectedItem.Text);
@@ -916,7 +916,7 @@ namespace LorveRia.panel
 
 
             // başlık
-            string linkdiger = IcerikAdı.Text;
+            string linkdiger = IcerikAdi.Text;
             //Türkçe Karakter Problemi
             linkdiger = linkdiger.Replace("A", "a");
             linkdiger = linkdiger.Replace("B", "b");
@@ -959,7 +959,7 @@ namespace LorveRia.panel
             con.Open();
 
             SqlCommand komut = new SqlCommand("UPDATE destek_tablosu SET destek_adi=@destek_adi ,destek_icerigi=@destek_icerigi , destek_linki=@destek_linki , destek_linki_adi=@destek_linki_adi , destek_linki_kodu=@destek_linki_kodu , destek_konusu=@destek_konusu , destek_resmi=@destek_resmi , destek_durumu=@destek_durumu , destek_tarihi=@destek_tarihi , destek_icerik_linki=@destek_icerik_linki  Where destek_id=@destek_id", con);
-            komut.Parameters.AddWithValue("@destek_adi", IcerikAdı.Text);
+            komut.Parameters.AddWithValue("@destek_adi", IcerikAdi.Text);
             komut.Parameters.AddWithValue("@destek_icerigi", IcerikAciklamasi.InnerText);
             komut.Parameters.AddWithValue("@destek_linki", linkhedef);
             komut.Parameters.AddWithValue("@destek_linki_adi", IcerikMenusKategorisi.SelectedItem.Text);

@@ -23,7 +23,7 @@ namespace LorveRia.panel
         protected global::System.Web.UI.WebControls.DropDownList IcerikMenusKategorisi;
         protected global::System.Web.UI.WebControls.DropDownList IcerikDurumu;
         protected global::System.Web.UI.WebControls.TextBox IcerikKonusu;
-        protected global::System.Web.UI.WebControls.TextBox IcerikAdı;
+        protected global::System.Web.UI.WebControls.TextBox IcerikAdi;
         protected global::System.Web.UI.HtmlControls.HtmlTextArea IcerikAciklamasi;
         protected global::System.Web.UI.HtmlControls.HtmlButton IcerikEkle;
         protected global::System.Web.UI.HtmlControls.HtmlButton IcerikGuncelle;
