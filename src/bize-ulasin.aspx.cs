@@ -293,7 +293,7 @@ namespace LorveRia
             string firmaid = string.Format("{0:d9}", unixTimestamp);
 
             string UlaşmaŞekli1 = "";
-            if (İletisimMailUlas.Checked)
+            if (IletisimMailUlas.Checked)
             {
                 UlaşmaŞekli1 = "Lütfen Mail İle Ulaşın";
             }
@@ -333,7 +333,7 @@ namespace LorveRia
             string imagepath01 = Guid.NewGuid().ToString();
             string gercekyol1 = "";
 
-            if (SersatBelge.HasFiles)
+            if (SersatBelge.HasFile)
             {
                 if (SersatBelge.PostedFile.ContentLength < 4194304)
                 {
@@ -514,7 +514,7 @@ namespace LorveRia
 
         protected void isbasvurus_ServerClick(object sender, EventArgs e)
         {
-            if (ikbelgeup.HasFiles)
+            if (ikbelgeup.HasFile)
             {
                 if (ikbelgeup.PostedFile.ContentLength < 4194304)
                 {

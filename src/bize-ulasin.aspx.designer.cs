@@ -24,7 +24,7 @@ namespace LorveRia
         protected global::System.Web.UI.WebControls.TextBox IletisimMail;
         protected global::System.Web.UI.WebControls.TextBox IletisimTel;
         protected global::System.Web.UI.HtmlControls.HtmlTextArea IletisimMesaj;
-        protected global::System.Web.UI.HtmlControls.HtmlInputCheckBox İletisimMailUlas;
+        protected global::System.Web.UI.HtmlControls.HtmlInputCheckBox IletisimMailUlas;
         protected global::System.Web.UI.HtmlControls.HtmlInputCheckBox IletisimTelUlas;
         protected global::System.Web.UI.HtmlControls.HtmlButton IletisimGonder;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl YetkiliServisFormu;
