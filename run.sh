@@ -27,6 +27,8 @@ TMPDIR=$DATA_DIR/tmp fastcgi-mono-server4 /applications=/:"$root/src" /socket=tc
 
 cat > "$DATA_DIR/nginx/nginx.conf" <<CONF
 daemon off;
+# Workers write request bodies and large responses under DATA_DIR, which may be closed to others.
+user root;
 pid $DATA_DIR/nginx/nginx.pid;
 error_log $DATA_DIR/nginx/error.log;
 events {}

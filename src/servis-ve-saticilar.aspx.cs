@@ -425,7 +425,8 @@ namespace LorveRia
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text + grupsay.Text;
                     if (DüzSayi > 1)
                     {
-                        if (ToplamFiltre.Length > Metin.Length + 1)
+                        // A one-digit province id is too short for the length check, so test the clause itself.
+                        if (WhereCommandQuery != "")
                         {
                             WhereCommandQuery += " and (";
                         }

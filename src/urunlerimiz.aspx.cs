@@ -345,10 +345,10 @@ namespace LorveRia
                         }
                         else
                         {
-                            // Opens the clause directly. This form carries no urun_aktif=1
-                            // condition. For example, marka=5/7 with short labels produces " Where
-                            // ( urun_marka_kodu = @filtre0  or urun_marka_kodu = @filtre1 )".
-                            Oradetay = Oradetay + " Where (";
+                            // Opens the clause directly. For example, marka=5/7 with short labels
+                            // produces " Where urun_aktif=1 and ( urun_marka_kodu = @filtre0  or
+                            // urun_marka_kodu = @filtre1 )".
+                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -443,11 +443,6 @@ namespace LorveRia
                     if (Toplam > 1)
                     {
 
-                        // This block has no "Where (" branch. If the check fails with several
-                        // values and Oradetay is empty, the first value opens a plain Where clause
-                        // and the rest join with "or", with no brackets. For example, grup=3/4
-                        // alone gives " Where urun_aktif=1 and urun_grup_kodu = @filtre0  or
-                        // urun_grup_kodu = @filtre1 ".
                         if (Ogonderilen.Length > (gelen.Length + 1))
                         {
                             Oradetay = Oradetay + " and (";
@@ -455,6 +450,12 @@ namespace LorveRia
                             Osonrakideger = false;
                             OBirdenfazla = true;
 
+                        }
+                        else
+                        {
+                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            Oilkdeger = true;
+                            OBirdenfazla = true;
                         }
                     }
                     else
@@ -588,9 +589,8 @@ namespace LorveRia
                         }
                         else
                         {
-                            // Unlike the grup block, tur has a "where (" opening for several
-                            // values when no earlier clause was detected.
-                            Oradetay = Oradetay + " where (";
+                            // Opens the clause when no earlier clause was detected.
+                            Oradetay = Oradetay + " where urun_aktif=1 and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -723,6 +723,12 @@ namespace LorveRia
                             Osonrakideger = false;
                             OBirdenfazla = true;
                         }
+                        else
+                        {
+                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            Oilkdeger = true;
+                            OBirdenfazla = true;
+                        }
                     }
                     else
                     {
@@ -814,6 +820,12 @@ namespace LorveRia
                             Osonrakideger = false;
                             OBirdenfazla = true;
                         }
+                        else
+                        {
+                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            Oilkdeger = true;
+                            OBirdenfazla = true;
+                        }
                     }
                     else
                     {
@@ -886,8 +898,7 @@ namespace LorveRia
                     bool OBirdenfazla = false;
                     KapasiteSay.Text = HttpUtility.HtmlEncode(gelen);
 
-                    // CinsSay.Text appears twice in this sum, and TurSay.Text is not included.
-                    string Ogonderilen = MarkaSay.Text + GrupSay.Text + gelen + CinsSay.Text + TipSay.Text + CinsSay.Text;
+                    string Ogonderilen = MarkaSay.Text + GrupSay.Text + gelen + CinsSay.Text + TipSay.Text + TurSay.Text;
 
 
 
@@ -901,6 +912,12 @@ namespace LorveRia
                             Osonrakideger = false;
                             OBirdenfazla = true;
 
+                        }
+                        else
+                        {
+                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            Oilkdeger = true;
+                            OBirdenfazla = true;
                         }
                     }
                     else
@@ -1115,13 +1132,13 @@ namespace LorveRia
                 string urun_slide_kodu2 = "";
 
                 conn.Open();
-                SqlCommand cmdsqlurun = new SqlCommand("Select * From urunler_tablosu Where urun_id=@urun_id", conn);
+                SqlCommand cmdsqlurun = new SqlCommand("Select * From urunler_tablosu Where urun_aktif=1 and urun_id=@urun_id", conn);
                 // The route value is sent as VarChar, whatever type urun_id has in the table.
                 cmdsqlurun.Parameters.Add("@urun_id", System.Data.SqlDbType.VarChar).Value = RouteData.Values["urun_id"];
 
                 SqlDataReader drurun = cmdsqlurun.ExecuteReader();
-                // If there is no row, both slide codes stay empty, so no slides match below and
-                // the price section is hidden.
+                // If there is no row (or the product is inactive), both slide codes stay empty,
+                // so no slides match below and the price section is hidden.
                 if (drurun.Read())
                 {
                     urun_slide_kodu = drurun["urun_slide_kodu"].ToString();
@@ -2075,9 +2092,9 @@ namespace LorveRia
 
         }
         /// <summary>
-        /// Searches by a name fragment and rebinds the list without the active filter, the
-        /// urun_aktif condition or a row limit. An empty box matches every row. % and _ typed by
-        /// the user act as LIKE wildcards.
+        /// Searches active products by a name fragment and rebinds the list without the active
+        /// filter or a row limit. An empty box matches every active row. % and _ typed by the
+        /// user act as LIKE wildcards.
         /// </summary>
         protected void UrunAra_TextChanged(object sender, EventArgs e)
         {
@@ -2090,7 +2107,7 @@ namespace LorveRia
             conn.Open();
             // The value is passed as an NVarChar parameter and joined to the % signs inside SQL,
             // so Turkish characters are kept.
-            SqlCommand cmdsqlmulti = new SqlCommand("Select * from urunler_tablosu where urun_adi LIKE '%' + @urun_adi + '%' ", conn);
+            SqlCommand cmdsqlmulti = new SqlCommand("Select * from urunler_tablosu where urun_aktif=1 and urun_adi LIKE '%' + @urun_adi + '%' ", conn);
             cmdsqlmulti.Parameters.Add("@urun_adi", System.Data.SqlDbType.NVarChar).Value = UrunAra.Text;
             try
             {
