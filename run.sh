@@ -21,7 +21,7 @@ trap 'exit 0' INT TERM
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStub.dll --port "$sql_port" \
     --database "$DATA_DIR/site.db" --schema src/App_Data/schema.sql &
 OPENSSL_CONF=$root/stubs/Smtp/openssl.cnf dotnet stubs/Smtp/bin/Debug/net10.0/SmtpStub.dll \
-    --port 587 --dir "$DATA_DIR/mail" --cert stubs/Smtp/cert/smtp.pfx &
+    --port 587 --dir "$DATA_DIR/mail" --cert /var/lib/smtp-stub/smtp.pfx &
 mkdir -p "$DATA_DIR/tmp"
 TMPDIR=$DATA_DIR/tmp fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:"$FCGI_PORT" &
 
