@@ -2092,9 +2092,9 @@ namespace LorveRia
 
         }
         /// <summary>
-        /// Searches active products by a name fragment and rebinds the list without the active
-        /// filter or a row limit. An empty box matches every active row. % and _ typed by the
-        /// user act as LIKE wildcards.
+        /// Searches by a name fragment and rebinds the list without the active filter, the
+        /// urun_aktif condition or a row limit. An empty box matches every row. % and _ typed by
+        /// the user act as LIKE wildcards.
         /// </summary>
         protected void UrunAra_TextChanged(object sender, EventArgs e)
         {
@@ -2107,7 +2107,7 @@ namespace LorveRia
             conn.Open();
             // The value is passed as an NVarChar parameter and joined to the % signs inside SQL,
             // so Turkish characters are kept.
-            SqlCommand cmdsqlmulti = new SqlCommand("Select * from urunler_tablosu where urun_aktif=1 and urun_adi LIKE '%' + @urun_adi + '%' ", conn);
+            SqlCommand cmdsqlmulti = new SqlCommand("Select * from urunler_tablosu where urun_adi LIKE '%' + @urun_adi + '%' ", conn);
             cmdsqlmulti.Parameters.Add("@urun_adi", System.Data.SqlDbType.NVarChar).Value = UrunAra.Text;
             try
             {

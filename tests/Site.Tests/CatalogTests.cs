@@ -65,7 +65,7 @@ public class CatalogTests(Site site)
         Assert.Equal("/urunlerimiz", b.Url.PathAndQuery);
 
         b.Click("UrunAra", ("UrunAra", p));
-        Assert.Equal(Expect(_ => true).Concat(Enumerable.Range(0, 20).Select(i => $"X{i:00}")).Order(), Shown(b.Html, p));
+        Assert.Equal(Rows.Select(r => r.name).Concat(Enumerable.Range(0, 20).Select(i => $"X{i:00}")).Order(), Shown(b.Html, p));
 
         long active = (long)site.Sql("SELECT COUNT(*) FROM urunler_tablosu WHERE urun_aktif=1");
         b.Get("/urunlerimiz");
