@@ -12,7 +12,7 @@ bash setup.sh >/dev/null
 for project in src/LorveRia.csproj stubs/SqlServer/SqlServer.csproj stubs/Smtp/Smtp.csproj; do
     dotnet build "$project" -nologo -v q >/dev/null
 done
-mkdir -p "$DATA_DIR/mail" "$DATA_DIR/nginx"
+mkdir -p "$DATA_DIR/mail" "$DATA_DIR/nginx" "$DATA_DIR/tmp"
 rm -f "$DATA_DIR/site.db"
 sql_port=$(grep -oP 'Data Source=127\.0\.0\.1,\K[0-9]+' src/Web.config)
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
@@ -22,7 +22,6 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStub.dll --port "$sql_port" \
     --database "$DATA_DIR/site.db" --schema src/App_Data/schema.sql &
 OPENSSL_CONF=$root/stubs/Smtp/openssl.cnf dotnet stubs/Smtp/bin/Debug/net10.0/SmtpStub.dll \
     --port 587 --dir "$DATA_DIR/mail" --cert /var/lib/smtp-stub/smtp.pfx &
-mkdir -p "$DATA_DIR/tmp"
 TMPDIR=$DATA_DIR/tmp fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:"$FCGI_PORT" &
 
 cat > "$DATA_DIR/nginx/nginx.conf" <<CONF

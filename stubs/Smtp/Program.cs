@@ -1,12 +1,11 @@
 // Stand-in for the mail server (smtp.office365.com), only for running this site here.
 // Listens on 127.0.0.1, offers STARTTLS and AUTH LOGIN/PLAIN (any credentials accepted),
 // and stores every message it receives, unchanged, as a .eml file in --dir.
-// Usage: SmtpStub --port 587 --dir <folder> --cert <pfx path>   (pfx password empty or "stub")
+// Usage: SmtpStub --port 587 --dir <folder> --cert <pfx path>   (pfx password "stub", as setup.sh makes it)
 // Run with OPENSSL_CONF=<this folder>/openssl.cnf so that TLS 1.0 (all Mono offers) is allowed.
 using System.Buffers;
 using System.Net;
 using System.Security.Authentication;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using SmtpServer;
 using SmtpServer.Authentication;
@@ -34,9 +33,7 @@ if (certPath == null)
 }
 Directory.CreateDirectory(dir);
 
-X509Certificate2 cert;
-try { cert = X509CertificateLoader.LoadPkcs12FromFile(certPath, "stub"); }
-catch (CryptographicException) { cert = X509CertificateLoader.LoadPkcs12FromFile(certPath, ""); }
+var cert = X509CertificateLoader.LoadPkcs12FromFile(certPath, "stub");
 
 #pragma warning disable SYSLIB0039 // TLS 1.0/1.1 are needed: Mono's SmtpClient offers only TLS 1.0
 var protocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12 | SslProtocols.Tls13;

@@ -37,10 +37,11 @@ public sealed class Browser
 
     // Posts the form back through the control whose id ends with `control` (an HtmlButton or
     // LinkButton through __EVENTTARGET, a submit input by its name, or a control with AutoPostBack),
-    // with `fields` set by the ends of their names. A byte[] value is sent as a file.
+    // with `fields` set by the ends of their names. A (fileName, bytes) value is sent as a file.
     public string Click(string control, params (string name, object value)[] fields)
     {
         var values = FormValues();
+        values.RemoveAll(v => v.name == "__EVENTTARGET");
         string target = Match(@"__doPostBack\((?:&#39;|')([^'&]*\$" + Regex.Escape(control) + @")(?:&#39;|')");
         string submit = Match(@"<input[^>]*type=""(?:submit|image)""[^>]*name=""([^""]*\$" + Regex.Escape(control) + @")""")
             ?? Match(@"<input[^>]*name=""([^""]*\$" + Regex.Escape(control) + @")""[^>]*type=""submit""");
@@ -51,12 +52,10 @@ public sealed class Browser
         {
             string full = Name(name);
             values.RemoveAll(v => v.name == full && !(value is string[]));
-            if (value is byte[] bytes) files.Add((full, name.Contains('.') ? name : "file.bin", bytes));
-            else if (value is (string fileName, byte[] data)) files.Add((full, fileName, data));
+            if (value is (string fileName, byte[] data)) files.Add((full, fileName, data));
             else if (value is string[] many) foreach (var one in many) values.Add((full, one));
             else if (value != null) values.Add((full, value.ToString()));
         }
-        if (target != null || submit == null) values.RemoveAll(v => v.name == "__EVENTTARGET" && v.value == "");
         HttpContent content;
         if (files.Count == 0) content = new FormUrlEncodedContent(values.Select(v => new KeyValuePair<string, string>(v.name, v.value)));
         else

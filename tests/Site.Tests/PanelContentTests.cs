@@ -8,7 +8,6 @@ namespace Site.Tests;
 [Collection("site")]
 public class PanelContentTests(Site site)
 {
-    static readonly byte[] Png = { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A };
     static string Unique(string what) => what + Guid.NewGuid().ToString("N")[..8];
     string Cell(string sql, params object[] values) => site.Sql(sql, values)?.ToString();
 
@@ -113,11 +112,11 @@ public class PanelContentTests(Site site)
         b.Get("/panel/slide");
         string Upload() => Regex.Match(b.Html, @">5</span>.*?name=""([^""]*UrunResimGuncelle)""", RegexOptions.Singleline).Groups[1].Value;
         string Image() => Cell("SELECT slide_resim FROM slider_tablosu WHERE slide_id=5");
-        Assert.Contains("Slide Ekleme Başarılı", b.Click("SlideKaydet", (Upload(), ("slide.png", Png))));
+        Assert.Contains("Slide Ekleme Başarılı", b.Click("SlideKaydet", (Upload(), ("slide.png", Site.Png))));
         string image = Image();
         Assert.Contains(image[2..], site.Browser().Get("/anasayfa"));
 
-        b.Click("SlideKaydet", (Upload(), ("slide.txt", Png))); // an extension outside the list
+        b.Click("SlideKaydet", (Upload(), ("slide.txt", Site.Png))); // an extension outside the list
         Assert.Equal(image, Image());
 
         Follow(b, "slide?&slideid=5&slideresim=silindi");
@@ -133,7 +132,7 @@ public class PanelContentTests(Site site)
         var b = site.SignedIn();
         b.Get("/panel/guncel-ekle");
         string title = Unique("Haber");
-        b.Click("GuncelEkle", ("GuncelBaslik", title), ("GuncelIcerik", "İçerik"), ("GuncelKonu", "Konu"), ("GuncelResim", ("h.png", Png)));
+        b.Click("GuncelEkle", ("GuncelBaslik", title), ("GuncelIcerik", "İçerik"), ("GuncelKonu", "Konu"), ("GuncelResim", ("h.png", Site.Png)));
         Assert.Contains("İçerik Başarıyla Eklendi", b.Html);
         string id = Cell("SELECT haber_id FROM haber_tablosu WHERE haber_baslik=$1", title);
         string image = Cell("SELECT haber_resim FROM haber_tablosu WHERE haber_id=$1", id);
@@ -156,7 +155,7 @@ public class PanelContentTests(Site site)
         var b = site.SignedIn();
         b.Get("/panel/referans-ekle");
         string title = Unique("Referans");
-        b.Click("ReferansEkle", ("ReferansBaslik", title), ("ReferansIcerik", "İçerik"), ("ReferansKonu", "Konu"), ("ReferansResim", ("r.png", Png)));
+        b.Click("ReferansEkle", ("ReferansBaslik", title), ("ReferansIcerik", "İçerik"), ("ReferansKonu", "Konu"), ("ReferansResim", ("r.png", Site.Png)));
         Assert.Contains("İçerik Başarıyla Eklendi", b.Html);
         string id = Cell("SELECT referans_id FROM referans_tablosu WHERE referans_baslik=$1", title);
         string image = Cell("SELECT referans_resim FROM referans_tablosu WHERE referans_id=$1", id);
@@ -185,7 +184,7 @@ public class PanelContentTests(Site site)
         var b = site.SignedIn();
         b.Get("/panel/" + page);
         string title = Unique(prefix), text = Unique("Metin");
-        b.Click(prefix + "Kaydet", (prefix + "Baslik", title), (prefix + "Icerik", text), (prefix + "Durum", "0"), (prefix + "Resim", ("k.png", Png)));
+        b.Click(prefix + "Kaydet", (prefix + "Baslik", title), (prefix + "Icerik", text), (prefix + "Durum", "0"), (prefix + "Resim", ("k.png", Site.Png)));
         Assert.Contains("Güncelleme Başarılı", b.Html);
         Assert.Equal("0", Cell(column("durum")));
         string image = Cell(column("resim"));
@@ -194,7 +193,7 @@ public class PanelContentTests(Site site)
         Assert.Contains(text, html);
         Assert.Contains(image[2..], html);
 
-        b.Click(prefix + "Kaydet", (prefix + "Resim", ("k.txt", Png))); // not an image: the old one stays
+        b.Click(prefix + "Kaydet", (prefix + "Resim", ("k.txt", Site.Png))); // not an image: the old one stays
         Assert.Equal(image, Cell(column("resim")));
 
         original.Click(prefix + "Kaydet");
@@ -212,7 +211,7 @@ public class PanelContentTests(Site site)
         Assert.Matches("<select[^>]*VideoYuksekliks[^>]*>\\s*<option[^>]*value=\"360\">360</option>\\s*</select>", b.Html);
         string title = Unique("Film");
         b.Click("VideoKaydet", ("VideoBaslik", title), ("VideoIcerik", "İçerik"), ("VideoLinki", "https://video.example/v"),
-            ("VideoKategorisi", "Kategori"), ("VideoKonusu", "Konu"), ("VideoImage", ("v.png", Png)));
+            ("VideoKategorisi", "Kategori"), ("VideoKonusu", "Konu"), ("VideoImage", ("v.png", Site.Png)));
         Assert.Contains("Video Ekleme Başarılı", b.Html);
         string id = Cell("SELECT video_id FROM video_tablosu WHERE video_baslik=$1", title);
         Assert.Equal("640x360", Cell("SELECT video_genislik || 'x' || video_yukseklik FROM video_tablosu WHERE video_id=$1", id));
@@ -236,7 +235,7 @@ public class PanelContentTests(Site site)
         var b = site.SignedIn();
         b.Get("/panel/belge-ekle");
         string name = Unique("Belge");
-        b.Click("BelgeKaydet", ("BelgeAdi", name), ("BelgeIcerik", "Açıklama"), ("BelgeVerilme", "Kalite"), ("BelgeTarihi", "01.02.2026"), ("BelgeImage", ("b.png", Png)));
+        b.Click("BelgeKaydet", ("BelgeAdi", name), ("BelgeIcerik", "Açıklama"), ("BelgeVerilme", "Kalite"), ("BelgeTarihi", "01.02.2026"), ("BelgeImage", ("b.png", Site.Png)));
         Assert.Contains("Belge Ekleme Başarılı", b.Html);
         string id = Cell("SELECT belge_id FROM belge_tablosu WHERE belge_adi=$1", name);
         string image = Cell("SELECT belge_resim FROM belge_tablosu WHERE belge_id=$1", id);
@@ -260,7 +259,7 @@ public class PanelContentTests(Site site)
         b.Get("/panel/iletisim");
         string name = Unique("Firma");
         b.Click("FirmaKayedet", ("FirmaAdi", name), ("FirmaAdres", "Adres"), ("FirmaTel1", "0216 000 00 01"), ("FirmaFax", "0216 000 00 02"),
-            ("FirmaHarita", "https://maps.example/x"), ("IletisimResim", ("f.png", Png)));
+            ("FirmaHarita", "https://maps.example/x"), ("IletisimResim", ("f.png", Site.Png)));
         Assert.Contains("Firma Ekleme Başarılı", b.Html);
         string id = Cell("SELECT firma_id FROM iletisim_tablosu WHERE firma_adi=$1", name);
         string image = Cell("SELECT firma_resim FROM iletisim_tablosu WHERE firma_id=$1", id);

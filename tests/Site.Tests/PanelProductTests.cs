@@ -7,7 +7,6 @@ namespace Site.Tests;
 [Collection("site")]
 public class PanelProductTests(Site site)
 {
-    static readonly byte[] Png = [0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A, 0, 0, 0, 0];
     static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
 
     // Follows the link of the current page whose address holds `part`.
@@ -112,7 +111,7 @@ public class PanelProductTests(Site site)
         Assert.Contains("SplitCinsListesi", b.Click("GrupList", ("GrupList", "100000062")));
         b.Click("UrunEkle", ("SVTurList", "100000071"), ("SplitTipListesi", "100000081"), ("SplitCinsListesi", "100000091"),
             ("SVKapasiteListesi", "100000102"), ("UrunMarkasi", "100000052"), ("UrunAdi", name), ("UrunUcreti", "1500"),
-            ("UrunResmi", ("on.png", Png)), ("brosur", ("katalog.pdf", Png)), ("ctl01$SlideResimYukle", ("slayt.png", Png)),
+            ("UrunResmi", ("on.png", Site.Png)), ("brosur", ("katalog.pdf", Site.Png)), ("ctl01$SlideResimYukle", ("slayt.png", Site.Png)),
             ("UrunKisaAciklamasi", "Kisa yazi"), ("UrunAciklamasi", "Uzun yazi"), ("UrunTablosu", "Kapasite: 12000 BTU"), ("UrunDurumu", "1"));
         Assert.Contains("Ürün Başarıyla Eklendi", b.Html);
         var id = site.Sql("SELECT urun_id FROM urunler_tablosu WHERE urun_adi=$1 AND urun_grup_adi='Split' AND urun_marka_adi='Midea' AND urun_tip_adi='Inverter' AND urun_cins_kodu='100000091' AND urun_kapasite_adi='12000 BTU' AND urun_tur_adi='Duvar Tipi' AND urun_aktif=1 AND urun_fiyati='1500' AND urun_kisa_aciklamasi='Kisa yazi'", name);
@@ -130,7 +129,7 @@ public class PanelProductTests(Site site)
         b.Get("/panel/urun");
         Follow(b, $"urun-ekle?urun_id={id}");
         Assert.Contains($"value=\"{name}\"", b.Html);
-        b.Click("UrunGuncelle", ("UrunAdi", renamed), ("UrunResmi", ("kabuk.aspx", Png)), ("ctl00$UrunResimGuncelle", ("ikinci.png", Png)));
+        b.Click("UrunGuncelle", ("UrunAdi", renamed), ("UrunResmi", ("kabuk.aspx", Site.Png)), ("ctl00$UrunResimGuncelle", ("ikinci.png", Site.Png)));
         Assert.Contains("Ürün Güncelleme Başarılı", b.Html);
         Assert.Equal(renamed, site.Sql("SELECT urun_adi FROM urunler_tablosu WHERE urun_id=$1", id));
         Assert.Equal(image, site.Sql("SELECT urun_resim FROM urunler_tablosu WHERE urun_id=$1", id));
@@ -181,7 +180,7 @@ public class PanelProductTests(Site site)
         b.Click("FirmaAra", ("FirmaAra", name));
         Follow(b, $"servis-satici-ekle?sersat_id={id}");
         Assert.Contains($"value=\"{name}\"", b.Html);
-        b.Click("ServisSaticiGuncelle", ("ServisAdi", renamed), ("ServisSaticiTip", "100000021"), ("ServisResimUp", ("logo.png", Png)));
+        b.Click("ServisSaticiGuncelle", ("ServisAdi", renamed), ("ServisSaticiTip", "100000021"), ("ServisResimUp", ("logo.png", Site.Png)));
         var image = site.Sql("SELECT sersat_resim FROM sersat_tablosu WHERE sersat_id=$1 AND sersat_adi=$2 AND sersat_tip='Teknik Servis' AND sersat_ilce_id=19", id, renamed);
         Assert.Matches(@"^\.\./img/servissaticiresim/.+\.png$", image?.ToString());
         Assert.Contains(renamed, site.Browser().Get("/servis-ve-saticilar?il=35"));

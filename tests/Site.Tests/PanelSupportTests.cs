@@ -7,7 +7,6 @@ namespace Site.Tests;
 public class PanelSupportTests(Site site)
 {
     static readonly string Tag = DateTime.Now.Ticks.ToString()[^7..];
-    static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
 
     long Id(string sql, params object[] values) => Convert.ToInt64(site.Sql(sql, values));
 
@@ -48,7 +47,7 @@ public class PanelSupportTests(Site site)
         site.Sql("INSERT INTO menu_tablosu (menu_adi, menu_kodu, menu_durumu, menu_linki) VALUES ($1,$2,1,$3)", $"Kurulum {Tag}", kod, link);
         var b = site.SignedIn();
         (string, object)[] Fields(string name, string file) => new (string, object)[] { ("IcerikMenusKategorisi", kod), ("IcerikDurumu", "1"),
-            ("IcerikKonusu", $"Konu {Tag}"), ("IcerikAdi", name), ("IcerikAciklamasi", $"Metin {Tag}"), ("IcerikRerim", (file, Png)) };
+            ("IcerikKonusu", $"Konu {Tag}"), ("IcerikAdi", name), ("IcerikAciklamasi", $"Metin {Tag}"), ("IcerikRerim", (file, Site.Png)) };
         b.Get("/panel/destek-icerigi-ekle");
         Assert.Contains("Sadece Resim Dosyası", b.Click("IcerikEkle", Fields($"Zararlı {Tag}", "x.exe")));
         Assert.Equal(0L, site.Sql("SELECT COUNT(*) FROM destek_tablosu WHERE destek_adi=$1", $"Zararlı {Tag}"));
@@ -58,7 +57,7 @@ public class PanelSupportTests(Site site)
         string image = (string)site.Sql("SELECT destek_resmi FROM destek_tablosu WHERE destek_id=$1", id);
         Assert.Matches(@"^\.\./img/destek/[-0-9a-f]+\.png$", image);
         string file = Path.Combine(site.Root, "src", image[3..]);
-        Assert.Equal(Png, File.ReadAllBytes(file));
+        Assert.Equal(Site.Png, File.ReadAllBytes(file));
         File.Delete(file);
         Assert.Equal(link, site.Sql("SELECT destek_linki FROM destek_tablosu WHERE destek_id=$1", id));
 

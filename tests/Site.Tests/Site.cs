@@ -49,6 +49,9 @@ public sealed class Site : IDisposable
         return port;
     }
 
+    // A 1x1 PNG for the upload forms.
+    public static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+
     public Browser Browser() => new Browser(BaseUrl);
 
     // A browser with the sign-in cookie of the seeded panel user.
