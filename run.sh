@@ -39,10 +39,16 @@ http {
     server {
         listen 127.0.0.1:$PORT;
         root $root/src;
+        location ~ ^/(App_Data|bin|obj)/ {
+            return 404;
+        }
         location / {
             fastcgi_pass 127.0.0.1:$FCGI_PORT;
             include /etc/nginx/fastcgi_params;
             fastcgi_param HTTP_HOST \$http_host;
+            # Mono's FastCGI host lowers HTTP_* names in the site's culture, and tr-TR lowers the I of
+            # HTTP_COOKIE to a dotless ı: the cookie goes again under a name that needs no lowering.
+            fastcgi_param HTTP_cookie \$http_cookie if_not_empty;
             fastcgi_param PATH_INFO "";
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
         }

@@ -1132,13 +1132,13 @@ namespace LorveRia
                 string urun_slide_kodu2 = "";
 
                 conn.Open();
-                SqlCommand cmdsqlurun = new SqlCommand("Select * From urunler_tablosu Where urun_aktif=1 and urun_id=@urun_id", conn);
+                SqlCommand cmdsqlurun = new SqlCommand("Select * From urunler_tablosu Where urun_id=@urun_id", conn);
                 // The route value is sent as VarChar, whatever type urun_id has in the table.
                 cmdsqlurun.Parameters.Add("@urun_id", System.Data.SqlDbType.VarChar).Value = RouteData.Values["urun_id"];
 
                 SqlDataReader drurun = cmdsqlurun.ExecuteReader();
-                // If there is no row (or the product is inactive), both slide codes stay empty,
-                // so no slides match below and the price section is hidden.
+                // If there is no row, both slide codes stay empty, so no slides match below and
+                // the price section is hidden.
                 if (drurun.Read())
                 {
                     urun_slide_kodu = drurun["urun_slide_kodu"].ToString();

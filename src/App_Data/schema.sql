@@ -325,7 +325,11 @@ SET IDENTITY_INSERT grup_tablosu OFF;
 
 SET IDENTITY_INSERT tur_tablosu ON;
 INSERT INTO tur_tablosu (tur_id, urun_tur_adi, urun_tur_kodu, urun_tur_durumu) VALUES
-    (1, N'Duvar Tipi', N'100000071', 1);
+    (1, N'Duvar Tipi', N'100000071', 1),
+    (2, N'VRF İç Ünite', N'849418013', 1),
+    (3, N'VRF Dış Ünite', N'777474901', 1),
+    (4, N'Kaset Tipi', N'782612241', 1),
+    (5, N'Kanal Tipi', N'425341396', 1);
 SET IDENTITY_INSERT tur_tablosu OFF;
 
 SET IDENTITY_INSERT tip_tablosu ON;

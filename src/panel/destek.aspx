@@ -1,4 +1,4 @@
-<%@ Page Title="Destek" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="destek.aspx.cs" Inherits="LorveRia.panel.destek" %>
+<%@ Page ValidateRequest="false" Title="Destek" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="destek.aspx.cs" Inherits="LorveRia.panel.destek" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div>
         <a id="DestekMenuDiv" runat="server" href="/panel/destek-menusu">Destek Menüsü</a>

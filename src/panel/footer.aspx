@@ -1,4 +1,4 @@
-<%@ Page Title="Footer" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="footer.aspx.cs" Inherits="LorveRia.panel.footer" %>
+<%@ Page ValidateRequest="false" Title="Footer" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="footer.aspx.cs" Inherits="LorveRia.panel.footer" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="Uyari" runat="server"></asp:Label>
     <div id="Footer" runat="server" visible="false">

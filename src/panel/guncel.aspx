@@ -1,4 +1,4 @@
-<%@ Page Title="Haberler" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="guncel.aspx.cs" Inherits="LorveRia.panel.guncel" %>
+<%@ Page ValidateRequest="false" Title="Haberler" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="guncel.aspx.cs" Inherits="LorveRia.panel.guncel" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <a id="HaberListeDiv" runat="server" href="/panel/guncel">Haber Listesi</a>
     <a id="HaberEkleDiv" runat="server" href="/panel/guncel-ekle">Haber Ekle</a>

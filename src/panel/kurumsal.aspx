@@ -1,4 +1,4 @@
-<%@ Page Title="Kurumsal" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="kurumsal.aspx.cs" Inherits="LorveRia.panel.kurumsal" %>
+<%@ Page ValidateRequest="false" Title="Kurumsal" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="kurumsal.aspx.cs" Inherits="LorveRia.panel.kurumsal" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <a id="HakkimizdaDiv" runat="server" href="/panel/hakkimizda">Hakkımızda</a>
     <a id="HaierDiv" runat="server" href="/panel/haier">Haier</a>

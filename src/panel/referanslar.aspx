@@ -1,4 +1,4 @@
-<%@ Page Title="Referanslar" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="referanslar.aspx.cs" Inherits="LorveRia.panel.referanslar" %>
+<%@ Page ValidateRequest="false" Title="Referanslar" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="referanslar.aspx.cs" Inherits="LorveRia.panel.referanslar" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <a id="ReferansListeDiv" runat="server" href="/panel/referanslar">Referans Listesi</a>
     <a id="ReferansEkleDiv" runat="server" href="/panel/referans-ekle">Referans Ekle</a>

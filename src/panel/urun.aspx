@@ -1,4 +1,4 @@
-<%@ Page Title="Ürünler" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="urun.aspx.cs" Inherits="LorveRia.panel.urun" %>
+<%@ Page ValidateRequest="false" Title="Ürünler" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="urun.aspx.cs" Inherits="LorveRia.panel.urun" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
     <div>

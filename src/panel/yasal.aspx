@@ -1,4 +1,4 @@
-<%@ Page Title="KVKK" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="yasal.aspx.cs" Inherits="LorveRia.panel.yasal" %>
+<%@ Page ValidateRequest="false" Title="KVKK" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="yasal.aspx.cs" Inherits="LorveRia.panel.yasal" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <a id="YasalDiv" runat="server" href="/panel/yasal">KVKK</a>
     <asp:Label ID="Uyari" runat="server"></asp:Label>

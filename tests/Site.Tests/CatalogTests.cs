@@ -96,7 +96,7 @@ public class CatalogTests(Site site)
     }
 
     [Fact]
-    public void ProductDetailShowsDetailsSlidesAndLowerSectionButNothingForAnInactiveProduct()
+    public void ProductDetailShowsDetailsSlidesAndLowerSectionButOnlyTheSlidesForAnInactiveProduct()
     {
         string u = Code(), s1 = Code(), s2 = Code();
         site.Sql("INSERT INTO urunler_tablosu (urun_adi, urun_aktif, urun_fiyati, urun_slide_kodu, urun_kisa_aciklamasi, urun_aciklamasi, urun_grup_adi) VALUES ($1, 1, '4750', $2, $3, $4, 'Split'), ($5, 0, '10', $6, $3, $4, 'Split')",
@@ -120,7 +120,7 @@ public class CatalogTests(Site site)
         b.Get($"/urunlerimiz/{site.Sql("SELECT urun_id FROM urunler_tablosu WHERE urun_adi=$1", $"Pasif{u}")}/pasif");
         Assert.Equal(200, (int)b.Status);
         Assert.DoesNotContain($"Pasif{u}", b.Html);
-        Assert.DoesNotContain(u + "b.jpg", b.Html);
+        Assert.Single(Regex.Matches(b.Html, $"<img src=\"/img/urunslideresim/{u}b.jpg\""));
         Assert.DoesNotContain("Alt" + u, b.Html);
     }
 

@@ -136,7 +136,10 @@ public class PanelContentTests(Site site)
         Assert.Contains("İçerik Başarıyla Eklendi", b.Html);
         string id = Cell("SELECT haber_id FROM haber_tablosu WHERE haber_baslik=$1", title);
         string image = Cell("SELECT haber_resim FROM haber_tablosu WHERE haber_id=$1", id);
-        Assert.Contains(title, site.Browser().Get("/haberler"));
+        string list = site.Browser().Get("/haberler");
+        Assert.Contains(title, list);
+        string[] months = ["Ocak", "Şubat", "Mart", "Nisan", "Mayıs", "Haziran", "Temmuz", "Ağustos", "Eylül", "Ekim", "Kasım", "Aralık"];
+        Assert.Contains($"<span>{DateTime.Now:dd} {months[DateTime.Now.Month - 1]}</span>", list); // the site's culture names the month
 
         b.Get("/panel/guncel");
         Follow(b, "guncel?guncel_edit=" + id);
@@ -210,13 +213,14 @@ public class PanelContentTests(Site site)
         b.Click("VideoGenisliks", ("VideoGenisliks", "640")); // the heights follow the width
         Assert.Matches("<select[^>]*VideoYuksekliks[^>]*>\\s*<option[^>]*value=\"360\">360</option>\\s*</select>", b.Html);
         string title = Unique("Film");
-        b.Click("VideoKaydet", ("VideoBaslik", title), ("VideoIcerik", "İçerik"), ("VideoLinki", "https://video.example/v"),
+        b.Click("VideoKaydet", ("VideoBaslik", title), ("VideoIcerik", "İçerik"), ("VideoLinki", "<iframe width=\"560\" height=\"315\" src=\"https://video.example/embed/v\"></iframe>"),
             ("VideoKategorisi", "Kategori"), ("VideoKonusu", "Konu"), ("VideoImage", ("v.png", Site.Png)));
         Assert.Contains("Video Ekleme Başarılı", b.Html);
         string id = Cell("SELECT video_id FROM video_tablosu WHERE video_baslik=$1", title);
         Assert.Equal("640x360", Cell("SELECT video_genislik || 'x' || video_yukseklik FROM video_tablosu WHERE video_id=$1", id));
         string image = Cell("SELECT video_resim FROM video_tablosu WHERE video_id=$1", id);
         Assert.Contains(title, site.Browser().Get("/tanitim-filimleri"));
+        Assert.Contains("<iframe width=\"640\" ", site.Browser().Get("/tanitim-filimleri?video_id=" + id)); // the embed code, at the chosen size
 
         b.Get("/panel/tanitim-flimleri");
         Follow(b, "tanitim-filmi-ekle?video_id=" + id);

@@ -112,7 +112,7 @@ public class PanelProductTests(Site site)
         b.Click("UrunEkle", ("SVTurList", "100000071"), ("SplitTipListesi", "100000081"), ("SplitCinsListesi", "100000091"),
             ("SVKapasiteListesi", "100000102"), ("UrunMarkasi", "100000052"), ("UrunAdi", name), ("UrunUcreti", "1500"),
             ("UrunResmi", ("on.png", Site.Png)), ("brosur", ("katalog.pdf", Site.Png)), ("ctl01$SlideResimYukle", ("slayt.png", Site.Png)),
-            ("UrunKisaAciklamasi", "Kisa yazi"), ("UrunAciklamasi", "Uzun yazi"), ("UrunTablosu", "Kapasite: 12000 BTU"), ("UrunDurumu", "1"));
+            ("UrunKisaAciklamasi", "Kisa yazi"), ("UrunAciklamasi", "Uzun yazi"), ("UrunTablosu", "<table><tr><td>Güç</td><td>8 HP</td></tr></table>"), ("UrunDurumu", "1"));
         Assert.Contains("Ürün Başarıyla Eklendi", b.Html);
         var id = site.Sql("SELECT urun_id FROM urunler_tablosu WHERE urun_adi=$1 AND urun_grup_adi='Split' AND urun_marka_adi='Midea' AND urun_tip_adi='Inverter' AND urun_cins_kodu='100000091' AND urun_kapasite_adi='12000 BTU' AND urun_tur_adi='Duvar Tipi' AND urun_aktif=1 AND urun_fiyati='1500' AND urun_kisa_aciklamasi='Kisa yazi'", name);
         Assert.NotNull(id);
@@ -142,7 +142,9 @@ public class PanelProductTests(Site site)
         Assert.Contains("Resim Silindi", b.Html);
         Assert.Equal(1L, site.Sql("SELECT COUNT(*) FROM urun_slide_resim WHERE urun_slide_kodu=$1 AND urun_slide_resim<>''", code));
 
-        Assert.Contains(renamed, site.Browser().Get($"/urunlerimiz/{id}/{renamed}"));
+        string detail = site.Browser().Get($"/urunlerimiz/{id}/{renamed}");
+        Assert.Contains(renamed, detail);
+        Assert.Contains("<div><table><tr><td>Güç</td>", detail);
         b.Get("/panel/urun");
         Follow(b, $"pasif=tamam&urun_id={id}");
         Assert.Equal(0L, site.Sql("SELECT urun_aktif FROM urunler_tablosu WHERE urun_id=$1", id));
@@ -153,6 +155,16 @@ public class PanelProductTests(Site site)
         Follow(b, $"silme=tamam&urun_sil={id}");
         Assert.Equal(0L, site.Sql("SELECT COUNT(*) FROM urunler_tablosu WHERE urun_id=$1", id));
         foreach (var file in slides.Append(image.ToString()).Append(pdf.ToString())) Remove(file);
+
+        // A VRF outdoor unit, a seeded kind: the catalog lists it under its group and kind with the capacity panel.
+        string vrf = Unique("Vrf");
+        b.Get("/panel/urun-ekle");
+        b.Click("GrupList", ("GrupList", "100000062"));
+        Assert.Contains("VRF Dış", WebUtility.HtmlDecode(b.Click("GrupList", ("GrupList", "197514574"))));
+        b.Click("UrunEkle", ("SVTurList", "777474901"), ("SVKapasiteListesi", "100000101"), ("UrunAdi", vrf), ("UrunDurumu", "1"));
+        string catalog = site.Browser().Get("/urunlerimiz?grup=197514574&tur=777474901");
+        Assert.Contains($"<h3>{vrf}</h3>", catalog);
+        Assert.Contains("KapasiteDIV", catalog);
     }
 
     [Fact]
