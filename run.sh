@@ -47,8 +47,10 @@ http {
             include /etc/nginx/fastcgi_params;
             fastcgi_param HTTP_HOST \$http_host;
             # Mono's FastCGI host lowers HTTP_* names in the site's culture, and tr-TR lowers the I of
-            # HTTP_COOKIE to a dotless ı: the cookie goes again under a name that needs no lowering.
+            # HTTP_COOKIE and HTTP_X_MICROSOFTAJAX to a dotless ı: the cookie and the async-postback
+            # header go again under names that need no lowering.
             fastcgi_param HTTP_cookie \$http_cookie if_not_empty;
+            fastcgi_param HTTP_x_microsoftajax \$http_x_microsoftajax if_not_empty;
             fastcgi_param PATH_INFO "";
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
         }

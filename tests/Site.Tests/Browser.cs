@@ -15,6 +15,7 @@ public sealed class Browser
     public Uri Url { get; private set; }
     public HttpStatusCode Status { get; private set; }
     public readonly CookieContainer Cookies = new();
+    public HttpRequestHeaders Headers => http.DefaultRequestHeaders;
 
     public Browser(string baseUrl)
     {

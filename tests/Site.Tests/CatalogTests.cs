@@ -183,6 +183,12 @@ public class CatalogTests(Site site)
         Assert.Equal("?firma-yukle=2", b.Url.Query);
         Assert.Equal(Math.Min(20L, (long)site.Sql("SELECT COUNT(*) FROM sersat_tablosu WHERE sersat_durum=1 AND sersat_il_id=34")),
             Regex.Matches(b.Html, "<h3>").Count);
+
+        b.Get("/servis-ve-saticilar");
+        b.Headers.Add("X-MicrosoftAjax", "Delta=true");
+        b.Click("IlSec", ("IlSec", "35"), ("__ASYNCPOST", "true"),
+            ("ctl00$ContentPlaceHolder1$ScriptManager1", "ctl00$ContentPlaceHolder1$UpdatePanel1|ctl00$ContentPlaceHolder1$IlSec"));
+        Assert.EndsWith("|pageRedirect||/servis-ve-saticilar?il=35|", b.Html);
     }
 
     [Fact]
