@@ -205,9 +205,10 @@ CREATE TABLE kapasite_tablosu (
     urun_kapasite_durumu int NULL, urun_kapasite_turu int NULL, vrf_split_kod nvarchar(50) NULL
 );
 
+-- The panel user's password (Panel.2026) is stored as salt:hash, PBKDF2-SHA256 with 100000 rounds.
 SET IDENTITY_INSERT kullanici_tablosu ON;
 INSERT INTO kullanici_tablosu (kullanici_id, kullanici_adi, kullanici_soyadi, kullanici_mail, kullanici_sifre, kullanici_resim, kullanici_kod) VALUES
-    (1, N'Site', N'Yöneticisi', N'admin@site.example', N'Panel.2026', N'../img/kullanici/yonetici.png', N'100000001');
+    (1, N'Site', N'Yöneticisi', N'admin@site.example', N'b3jxBIUGiuzHT+XiYrzjGQ==:r22JPeTdNW5ExI9LnAtAktNETCgdTswfD4DKnUKDnmg=', N'../img/kullanici/yonetici.png', N'100000001');
 SET IDENTITY_INSERT kullanici_tablosu OFF;
 
 SET IDENTITY_INSERT guncelleme_tablosu ON;

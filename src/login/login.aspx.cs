@@ -2,7 +2,9 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Security.Cryptography;
 using System.Web;
+using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -45,6 +47,7 @@ namespace LorveRia.login
 
             if (dr.Read())
             {
+                string kayitliSifre = dr["kullanici_sifre"].ToString();
                 dr.Close();
                 baglanti.Close();
 
@@ -52,7 +55,7 @@ namespace LorveRia.login
                 SqlCommand selectsq = new SqlCommand("SELECT * FROM kullanici_tablosu WHERE kullanici_mail=@mail AND kullanici_sifre=@kullanici_sifre", baglanti);
 
                 selectsq.Parameters.Add("@mail", SqlDbType.VarChar).Value = MailAdres.Text;
-                selectsq.Parameters.Add("@kullanici_sifre", SqlDbType.VarChar).Value = Sifre.Text;
+                selectsq.Parameters.Add("@kullanici_sifre", SqlDbType.VarChar).Value = SifreOzeti(Sifre.Text, kayitliSifre);
 
 
                 SqlDataReader veri = selectsq.ExecuteReader();
@@ -64,8 +67,11 @@ namespace LorveRia.login
                     cerez["kullanici_mail"] = veri["kullanici_mail"].ToString();
                     cerez["kullanici_resim"] = veri["kullanici_resim"].ToString();
                     cerez["kullanici_kod"] = veri["kullanici_kod"].ToString();
+                    cerez["bilet"] = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(veri["kullanici_kod"].ToString(), false, 90));
 
                     cerez.Expires = DateTime.Now.AddMinutes(90);
+                    // Sent only with requests from the site's own pages: a link or form on another site can't act in the panel.
+                    cerez.Path = "/; SameSite=Strict";
                     Response.Cookies.Add(cerez);
                     veri.Close();
                     baglanti.Close();
@@ -74,13 +80,43 @@ namespace LorveRia.login
                 }
                 else
                 {
+                    veri.Close();
+                    baglanti.Close();
                     Uyari.Text = "<div class=\"alert alert-danger text-center border-radius-0\">Şifreniz Hatalı</div>";
                     return;
                 }
             }
             else
             {
+                dr.Close();
+                baglanti.Close();
                 Uyari.Text = "<div class=\"alert alert-danger text-center border-radius-0\">Mailiniz Hatalı Yada Bu Mail Adresi Yok</div>";
+            }
+        }
+
+        // A password is stored as "salt:hash", the hash being PBKDF2 (SHA-256) of the password with that salt;
+        // this gives the stored form of the typed password under the salt of the stored one.
+        static string SifreOzeti(string sifre, string kayitliSifre)
+        {
+            string tuz = kayitliSifre.Split(':')[0];
+            using (Rfc2898DeriveBytes ozet = new Rfc2898DeriveBytes(sifre, Convert.FromBase64String(tuz), 100000, HashAlgorithmName.SHA256))
+            {
+                return tuz + ":" + Convert.ToBase64String(ozet.GetBytes(32));
+            }
+        }
+
+        // The panel takes the sign-in cookie only with a valid, unexpired ticket for the same user code,
+        // encrypted and signed with the site's machine key.
+        public static bool BiletGecerli(HttpCookie cerez)
+        {
+            try
+            {
+                FormsAuthenticationTicket bilet = FormsAuthentication.Decrypt(cerez["bilet"]);
+                return bilet != null && !bilet.Expired && bilet.Name == cerez["kullanici_kod"];
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
     }

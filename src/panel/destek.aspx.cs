@@ -598,6 +598,7 @@ namespace LorveRia.panel
             if (readerMenu.Read())
             {
                 Uyari.Text = "<div class=\"alert alert-danger text-center\">Aynı Menu İsminde Bir Menü Var!</div>";
+                con.Close();
                 return;
             }
             con.Close();
@@ -670,6 +671,8 @@ namespace LorveRia.panel
             if (readerMenu.Read())
             {
                 Uyari.Text = "<div class=\"alert alert-danger text-center\">Aynı Menu İsminde Bir Menü Var!</div>";
+                con.Close();
+                return;
             }
             else
             {
@@ -984,7 +987,7 @@ namespace LorveRia.panel
 
             int sonsira = 0;
             con.Open();
-            SqlCommand command = new SqlCommand("select top 1 * from sss_tablosu order by sss_id desc", con);
+            SqlCommand command = new SqlCommand("select top 1 * from sss_tablosu order by ss_sirasi desc", con);
             SqlDataReader reader = command.ExecuteReader();
             if (reader.Read())
             {
@@ -1047,7 +1050,7 @@ namespace LorveRia.panel
 
             int sonsira = 0;
             con.Open();
-            SqlCommand command = new SqlCommand("select top 1 * from sss_tablosu order by sss_id desc", con);
+            SqlCommand command = new SqlCommand("select top 1 * from sss_tablosu order by ss_sirasi desc", con);
             SqlDataReader reader = command.ExecuteReader();
             if (reader.Read())
             {
@@ -1122,7 +1125,7 @@ namespace LorveRia.panel
 
             int sonsira=0;
             con.Open();
-            SqlCommand command = new SqlCommand("select top 1 * from sss_tablosu order by sss_id desc", con);
+            SqlCommand command = new SqlCommand("select top 1 * from sss_tablosu order by ss_sirasi desc", con);
             SqlDataReader reader = command.ExecuteReader();
             if (reader.Read())
             {

@@ -250,7 +250,7 @@ namespace LorveRia.panel
 
         }
 
-        private static bool ResimUzantisiGecerli(string dosyaAdi)
+        internal static bool ResimUzantisiGecerli(string dosyaAdi)
         {
             string uzanti = Path.GetExtension(dosyaAdi).ToLowerInvariant();
             return uzanti == ".jpg" || uzanti == ".jpeg" || uzanti == ".png" || uzanti == ".gif" || uzanti == ".bmp" || uzanti == ".webp";

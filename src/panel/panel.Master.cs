@@ -8,11 +8,15 @@ namespace LorveRia.panel
 {
     public partial class panel : System.Web.UI.MasterPage
     {
-        protected void Page_Load(object sender, EventArgs e)
+        // Init: the master's Init runs before the content page's Load, where the panel pages act on
+        // their query strings, so nothing runs for a request without a valid sign-in.
+        protected void Page_Init(object sender, EventArgs e)
         {
             HttpCookie Cerez = Request.Cookies["moderncerez"];
-            if (Request.Cookies["moderncerez"] == null)
+            if (Request.Cookies["moderncerez"] == null || !LorveRia.login.login1.BiletGecerli(Cerez))
             {
+                // A cookie without a valid ticket is dropped, else /giris would send it back here.
+                Response.Cookies.Add(new HttpCookie("moderncerez") { Expires = DateTime.Now.AddDays(-1) });
                 Response.Redirect("/giris");
             }
             else

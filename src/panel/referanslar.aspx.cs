@@ -175,7 +175,7 @@ namespace LorveRia.panel
         {
             string ReferansEkleCookie = Guid.NewGuid().ToString();
             string rsmekle = "";
-            if (ReferansResim.HasFile)
+            if (ReferansResim.HasFile && guncel.ResimUzantisiGecerli(ReferansResim.FileName))
             {
                 ReferansResim.SaveAs(Server.MapPath("../img/referans/") + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName));
                 rsmekle = "../img/referans/" + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName);
@@ -202,7 +202,7 @@ namespace LorveRia.panel
             SqlConnection baglanti = new SqlConnection(connectionString);
             string ReferansEkleCookie = Guid.NewGuid().ToString();
             string rsmekle = "";
-            if (ReferansResim.HasFile)
+            if (ReferansResim.HasFile && guncel.ResimUzantisiGecerli(ReferansResim.FileName))
             {
                 ReferansResim.SaveAs(Server.MapPath("../img/referans/") + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName));
                 rsmekle = "../img/referans/" + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName);

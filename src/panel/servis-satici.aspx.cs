@@ -82,7 +82,7 @@ namespace LorveRia.panel
                     {
                         string ListesiResim = "";
                         ListesiResim = sGTR["sersat_resim"].ToString();
-                        firmaAdi = "<img src=\"" + ListesiResim + "\" height=\"45\"/> " + sGTR["sersat_id"].ToString() + "  ID'li <b>" + sGTR["sersat_adi"].ToString() + "</b>  Firması";
+                        firmaAdi = "<img src=\"" + ListesiResim + "\" height=\"45\"/> " + sGTR["sersat_id"].ToString() + "  ID'li <b>" + HttpUtility.HtmlEncode(sGTR["sersat_adi"].ToString()) + "</b>  Firması";
 
                         if (sGTR["sersat_durum"].ToString() == "1")
                         {
@@ -320,9 +320,11 @@ namespace LorveRia.panel
                         ServisSaticiIlce.SelectedValue = sGTR["sersat_ilce_id"].ToString();
                         ServisSaticiGosterilecekIl.SelectedValue = sGTR["sersat_gosterilecek_il_id"].ToString();
                         ServisSaticiMaps.Text = sGTR["sersat_google_maps"].ToString();
-                        ResimBackground.Style.Add("background-image", sGTR["sersat_resim"].ToString());
+                        ResimBackground.Style.Add("background-image", "url(" + sGTR["sersat_resim"].ToString() + ")");
 
                     }
+                    sGTR.Close();
+                    baglanti.Close();
 
                 }
             }
@@ -816,12 +818,21 @@ namespace LorveRia.panel
             SqlConnection baglanti = new SqlConnection(connectionString);
             string uniqueid = Guid.NewGuid().ToString();
             string pathtosave = "";
+            baglanti.Open();
+            SqlCommand resimGetir = new SqlCommand("Select sersat_resim From sersat_tablosu Where sersat_id=@sersat_id", baglanti);
+            resimGetir.Parameters.AddWithValue("@sersat_id", sersat_id);
+            string kayitliResim = Convert.ToString(resimGetir.ExecuteScalar());
+            baglanti.Close();
 
-            // Resim Güncelleştir
+            // Resim Güncelleştir: the firm's own image stays when no new one comes; a default image follows the type.
             if (ServisResimUp.HasFile && ResimDosyasiMi(ServisResimUp.FileName))
             {
                 ServisResimUp.SaveAs(Server.MapPath("../img/servissaticiresim/") + uniqueid + Path.GetExtension(ServisResimUp.FileName));
                 pathtosave = "../img/servissaticiresim/" + uniqueid + Path.GetExtension(ServisResimUp.FileName);
+            }
+            else if (kayitliResim.StartsWith("../img/servissaticiresim/"))
+            {
+                pathtosave = kayitliResim;
             }
             else if (ServisSaticiTip.SelectedItem.Value == "435032544")
             {
@@ -918,6 +929,12 @@ namespace LorveRia.panel
 
         protected void ServisSaticiIl_Load(object sender, EventArgs e)
         {
+            // On a postback the districts come back from view state with the posted choice; a new
+            // province binds them anew in ServisSaticiIl_SelectedIndexChanged.
+            if (IsPostBack)
+            {
+                return;
+            }
             string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglanti = new SqlConnection(connectionString);
             SqlCommand ilce = new SqlCommand("Select id, ilceadi from ilceler Where sehirid=@sehirid", baglanti);
@@ -1131,7 +1148,7 @@ namespace LorveRia.panel
                 {
                     string ListesiResim = "";
                     ListesiResim = sGTR["sersat_resim"].ToString();
-                    firmaAdi = "<img src=\"" + ListesiResim + "\" height=\"45\"/> " + sGTR["sersat_id"].ToString() + "  ID'li <b>" + sGTR["sersat_adi"].ToString() + "</b>  Firması";
+                    firmaAdi = "<img src=\"" + ListesiResim + "\" height=\"45\"/> " + sGTR["sersat_id"].ToString() + "  ID'li <b>" + HttpUtility.HtmlEncode(sGTR["sersat_adi"].ToString()) + "</b>  Firması";
 
                     if (sGTR["sersat_durum"].ToString() == "1")
                     {

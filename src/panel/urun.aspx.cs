@@ -1349,10 +1349,10 @@ namespace LorveRia.panel
                             UrunAciklamasi.InnerText = dr["urun_aciklamasi"].ToString();
                             UrunTablosu.InnerText = dr["urun_tablosu"].ToString();
 
-                            UrunMarkasi.SelectedValue = dr["urun_marka_kodu"].ToString();
-                            SVTurList.SelectedValue = dr["urun_tur_kodu"].ToString();
-                            SplitTipListesi.SelectedValue = dr["urun_tip_kodu"].ToString();
-                            SplitCinsListesi.SelectedValue = dr["urun_cins_kodu"].ToString();
+                            KayitliSecim(UrunMarkasi, dr["urun_marka_kodu"].ToString(), dr["urun_marka_adi"].ToString());
+                            KayitliSecim(SVTurList, dr["urun_tur_kodu"].ToString(), dr["urun_tur_adi"].ToString());
+                            KayitliSecim(SplitTipListesi, dr["urun_tip_kodu"].ToString(), dr["urun_tip_adi"].ToString());
+                            KayitliSecim(SplitCinsListesi, dr["urun_cins_kodu"].ToString(), dr["urun_cins_adi"].ToString());
                             UrunDurumu.SelectedValue = dr["urun_aktif"].ToString();
 
                             if (dr["urun_pdf"].ToString().Length >1)
@@ -1364,8 +1364,8 @@ namespace LorveRia.panel
                             
                             
 
-                            GrupList.SelectedValue = dr["urun_grup_kodu"].ToString();
-                            SVKapasiteListesi.SelectedValue = dr["urun_kapasite_kodu"].ToString();
+                            KayitliSecim(GrupList, dr["urun_grup_kodu"].ToString(), dr["urun_grup_adi"].ToString());
+                            KayitliSecim(SVKapasiteListesi, dr["urun_kapasite_kodu"].ToString(), dr["urun_kapasite_adi"].ToString());
 
                             UrunResimPrev.Style.Add("background-image", dr["urun_resim"].ToString());
 
@@ -2005,6 +2005,17 @@ namespace LorveRia.panel
         private static bool PdfDosyasi(string dosyaAdi)
         {
             return string.Equals(MimeMapping.GetMimeMapping(dosyaAdi), "application/pdf", StringComparison.OrdinalIgnoreCase);
+        }
+
+        // Selects the product's stored choice; one set passive since then is missing from the active-only
+        // list, so it is added, else the edit would save another choice in its place.
+        private static void KayitliSecim(DropDownList liste, string kod, string ad)
+        {
+            if (kod != "" && liste.Items.FindByValue(kod) == null)
+            {
+                liste.Items.Add(new ListItem(ad, kod));
+            }
+            liste.SelectedValue = kod;
         }
     }
 }

@@ -32,9 +32,9 @@ namespace LorveRia.panel
                     {
                         KvkkBaslik.Text = dr["kvkk_baslik"].ToString();
                         KvkkIcerik.InnerText = dr["kvkk_icerik"].ToString();
-                        dr.Close();
-                        baglanti.Close();
                     }
+                    dr.Close();
+                    baglanti.Close();
 
                     if (Request.QueryString["kvkk"]=="guncellendi")
                     {

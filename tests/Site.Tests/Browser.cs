@@ -14,14 +14,15 @@ public sealed class Browser
     public string Html { get; private set; } = "";
     public Uri Url { get; private set; }
     public HttpStatusCode Status { get; private set; }
+    public string[] SetCookies { get; private set; } = [];
     public readonly CookieContainer Cookies = new();
     public HttpRequestHeaders Headers => http.DefaultRequestHeaders;
 
-    public Browser(string baseUrl)
+    public Browser(string baseUrl, bool followRedirects = true)
     {
         this.baseUrl = baseUrl;
         // Cookies carry the user's name as UTF-8 bytes, as browsers send them.
-        var handler = new SocketsHttpHandler { CookieContainer = Cookies, RequestHeaderEncodingSelector = (_, _) => Encoding.UTF8, ResponseHeaderEncodingSelector = (_, _) => Encoding.UTF8 };
+        var handler = new SocketsHttpHandler { CookieContainer = Cookies, RequestHeaderEncodingSelector = (_, _) => Encoding.UTF8, ResponseHeaderEncodingSelector = (_, _) => Encoding.UTF8, AllowAutoRedirect = followRedirects };
         http = new HttpClient(handler) { Timeout = TimeSpan.FromMinutes(3) };
     }
 
@@ -31,6 +32,7 @@ public sealed class Browser
     {
         using var response = http.Send(request);
         Status = response.StatusCode;
+        SetCookies = response.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies.ToArray() : [];
         Url = response.RequestMessage.RequestUri;
         Html = response.Content.ReadAsStringAsync().Result;
         return Html;

@@ -39,6 +39,7 @@ public class LoginTests(Site site)
         var browser = site.SignedIn();
         Assert.Equal("/panel/", browser.Url.AbsolutePath);
         Assert.NotNull(browser.Cookies.GetCookies(browser.Url)["moderncerez"]);
+        Assert.DoesNotContain("Panel.2026", site.Sql("SELECT kullanici_sifre FROM kullanici_tablosu WHERE kullanici_mail='admin@site.example'").ToString());
         Assert.Contains("Site Yöneticisi", browser.Html);
         Assert.Contains("Sürüm 9.9", browser.Html);
         browser.Get("/panel/kullanicilar");
@@ -67,6 +68,24 @@ public class LoginTests(Site site)
             browser.Get(path);
             Assert.Equal("/giris", browser.Url.AbsolutePath);
         }
+        // A panel page acts on its query only behind the sign-in: its delete link does nothing here.
+        var id = site.Sql("INSERT INTO referans_tablosu (referans_baslik, referans_durum) VALUES ('Kalan', 1) RETURNING referans_id");
+        browser.Get($"/panel/referanslar?silme=tamam&referans_sil={id}");
+        Assert.Equal("/giris", browser.Url.AbsolutePath);
+        Assert.Equal(1L, site.Sql("SELECT COUNT(*) FROM referans_tablosu WHERE referans_id=$1", id));
+        // A cookie with the user's fields but without the sign-in's ticket is not taken.
+        browser.Cookies.Add(new Uri(site.BaseUrl), new System.Net.Cookie("moderncerez", "kullanici_adi=Site&kullanici_kod=100000001"));
+        browser.Get("/panel");
+        Assert.Equal("/giris", browser.Url.AbsolutePath);
+    }
+
+    [Fact]
+    public void SignInCookieIsSentOnlyFromTheSiteItself()
+    {
+        var browser = new Browser(site.BaseUrl, followRedirects: false);
+        browser.Get("/giris");
+        browser.Click("GirisYap", ("MailAdres", "admin@site.example"), ("Sifre", "Panel.2026"));
+        Assert.Contains(browser.SetCookies, c => c.StartsWith("moderncerez=") && c.Contains("SameSite=Strict"));
     }
 
     [Fact]

@@ -167,7 +167,8 @@ public class PanelContentTests(Site site)
         b.Get("/panel/referanslar");
         Follow(b, "referans-ekle?referans_edit=" + id);
         string edited = Unique("Duzenlenen");
-        Assert.Contains("Güncellendi", b.Click("ReferansGuncelle", ("ReferansBaslik", edited)));
+        // A page file offered as the image is not saved; the stored image stays.
+        Assert.Contains("Güncellendi", b.Click("ReferansGuncelle", ("ReferansBaslik", edited), ("ReferansResim", ("r.aspx", Site.Png))));
         Assert.Equal(edited, Cell("SELECT referans_baslik FROM referans_tablosu WHERE referans_id=$1", id));
         Assert.Equal(image, Cell("SELECT referans_resim FROM referans_tablosu WHERE referans_id=$1", id));
 

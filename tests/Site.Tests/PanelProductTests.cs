@@ -126,10 +126,14 @@ public class PanelProductTests(Site site)
         Assert.Matches(@"^\.\./img/urunslideresim/.+\.png$", slide.ToString());
 
         // Edit from the list: a new name and a slide image on the first slide; a page file as the image is refused.
+        // Its brand, set passive meanwhile, is kept.
+        site.Sql("UPDATE marka_tablosu SET urun_marka_durumu=0 WHERE urun_marka_kodu='100000052'");
         b.Get("/panel/urun");
         Follow(b, $"urun-ekle?urun_id={id}");
         Assert.Contains($"value=\"{name}\"", b.Html);
         b.Click("UrunGuncelle", ("UrunAdi", renamed), ("UrunResmi", ("kabuk.aspx", Site.Png)), ("ctl00$UrunResimGuncelle", ("ikinci.png", Site.Png)));
+        site.Sql("UPDATE marka_tablosu SET urun_marka_durumu=1 WHERE urun_marka_kodu='100000052'");
+        Assert.Equal("100000052", site.Sql("SELECT urun_marka_kodu FROM urunler_tablosu WHERE urun_id=$1", id));
         Assert.Contains("Ürün Güncelleme Başarılı", b.Html);
         Assert.Equal(renamed, site.Sql("SELECT urun_adi FROM urunler_tablosu WHERE urun_id=$1", id));
         Assert.Equal(image, site.Sql("SELECT urun_resim FROM urunler_tablosu WHERE urun_id=$1", id));
@@ -195,6 +199,8 @@ public class PanelProductTests(Site site)
         b.Click("ServisSaticiGuncelle", ("ServisAdi", renamed), ("ServisSaticiTip", "100000021"), ("ServisResimUp", ("logo.png", Site.Png)));
         var image = site.Sql("SELECT sersat_resim FROM sersat_tablosu WHERE sersat_id=$1 AND sersat_adi=$2 AND sersat_tip='Teknik Servis' AND sersat_ilce_id=19", id, renamed);
         Assert.Matches(@"^\.\./img/servissaticiresim/.+\.png$", image?.ToString());
+        b.Click("ServisSaticiGuncelle");
+        Assert.Equal(image, site.Sql("SELECT sersat_resim FROM sersat_tablosu WHERE sersat_id=$1", id));
         Assert.Contains(renamed, site.Browser().Get("/servis-ve-saticilar?il=35"));
 
         b.Get("/panel/servis-ve-satici");
@@ -207,6 +213,9 @@ public class PanelProductTests(Site site)
         b.Click("FirmaAra", ("FirmaAra", renamed));
         Follow(b, $"aktif=tamam&sersat_id={id}");
         Assert.Equal(1L, site.Sql("SELECT sersat_durum FROM sersat_tablosu WHERE sersat_id=$1", id));
+        // The status message names the list's last firm (this one, with all firms listed), its name as text.
+        site.Sql("UPDATE sersat_tablosu SET sersat_adi=$1 WHERE sersat_id=$2", renamed + " & Ortak", id);
+        Assert.Contains($"<b>{renamed} &amp; Ortak</b>", b.Get("/panel/servis-ve-satici?islem=tamam&sersat=aktif&firma=1000"));
         b.Click("FirmaAra", ("FirmaAra", renamed));
         Follow(b, $"sil=sersatsil&sersat_sil={id}");
         Assert.Equal(0L, site.Sql("SELECT COUNT(*) FROM sersat_tablosu WHERE sersat_id=$1", id));

@@ -24,6 +24,9 @@ public class PanelSupportTests(Site site)
         b.Get($"/panel/destek-menusu?menu_edit={ids[0]}");
         b.Click("MenuGuncelle", ("MenuAdi", $"Şema {Tag}"));
         Assert.Equal($"sema-{Tag}", site.Sql("SELECT menu_linki FROM menu_tablosu WHERE menu_id=$1", ids[0]));
+        b.Get($"/panel/destek-menusu?menu_edit={ids[1]}");
+        Assert.Contains("Aynı Menu İsminde Bir Menü Var", b.Click("MenuGuncelle", ("MenuAdi", $"Şema {Tag}")));
+        Assert.Equal(names[1], site.Sql("SELECT menu_adi FROM menu_tablosu WHERE menu_id=$1", ids[1]));
         Assert.Contains($"Şema {Tag}", b.Get("/destek"));
         b.Get($"/panel/destek-menusu?pasif=tamam&menu_id={ids[0]}");
         Assert.Contains("Menü Pasif", b.Html);
@@ -105,6 +108,14 @@ public class PanelSupportTests(Site site)
         Assert.Contains(q1, b.Get("/sss"));
         b.Get($"/panel/sss-listesi?silme=tamam&sss_sil={id1}");
         Assert.Equal(0L, site.Sql("SELECT COUNT(*) FROM sss_tablosu WHERE sss_id=$1", id1));
+
+        // A question added on a used order moves that one past the highest order, whatever was added last.
+        foreach (var (q, order) in new[] { ($"Soru Üç {Tag}", top - 1), ($"Soru Dört {Tag}", top) })
+        {
+            b.Get("/panel/sss-ekle");
+            b.Click("ssseklebutton", ("sssdurumu", "1"), ("SssSirasi", order.ToString()), ("sssbaslik", q), ("sssicerik", "Cevap " + q));
+        }
+        Assert.Equal(top + 1, site.Sql("SELECT ss_sirasi FROM sss_tablosu WHERE sss_id=$1", id2));
     }
 
     [Fact]
