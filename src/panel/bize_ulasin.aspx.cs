@@ -97,7 +97,7 @@ namespace LorveRia.panel
                         FirmaFax.Text = dr4["firma_fax"].ToString();
                         FirmaHarita.Text = dr4["firma_google_maps"].ToString();
                         FirmaDurumu.SelectedValue = dr4["firma_durumu"].ToString();
-                        IletisimResimBG.Style.Add("background-image", dr4["firma_resim"].ToString());
+                        IletisimResimBG.Style.Add("background-image", "url(" + dr4["firma_resim"].ToString() + ")");
                         dr4.Close();
                     }
                     baglan.Close();

@@ -108,7 +108,7 @@ namespace LorveRia.panel
                             IcerikMenusKategorisi.SelectedValue = reader["destek_linki_kodu"].ToString();
                             IcerikKonusu.Text = reader["destek_konusu"].ToString();
                             IcerikDurumu.SelectedValue = reader["destek_durumu"].ToString();
-                            IcerikRerimBG.Style.Add("background-image", reader["destek_resmi"].ToString() ?? "");
+                            IcerikRerimBG.Style.Add("background-image", "url(" + (reader["destek_resmi"].ToString() ?? "") + ")");
 
                             reader.Close();
                         }

@@ -91,7 +91,7 @@ namespace LorveRia.panel
                             GuncelIcerik.InnerText = dr["haber_icerik"].ToString();
                             GuncelKonu.Text = dr["haber_konusu"].ToString();
                             GuncelDurum.SelectedValue = dr["haber_durum"].ToString();
-                            GuncelResimDIV.Style.Add("background-image", dr["haber_resim"].ToString());
+                            GuncelResimDIV.Style.Add("background-image", "url(" + dr["haber_resim"].ToString() + ")");
                             dr.Close();
 
                         }

@@ -32,10 +32,10 @@ namespace LorveRia.panel
                         HakkimizdaBaslik.Text = veri["hakkimizda_adi"].ToString();
                         HakkimizdaIcerik.InnerText = veri["hakkimizda_icerik"].ToString();
                         HakkimizdaDurum.SelectedValue = veri["hakkimizda_durum"].ToString();
-                        HakkimizdaResimBG.Style.Add("background-image", veri["hakkimizda_resim"].ToString());
+                        HakkimizdaResimBG.Style.Add("background-image", "url(" + veri["hakkimizda_resim"].ToString() + ")");
                         veri.Close();
-                        baglan.Close();
                     }
+                    baglan.Close();
                     if (Request.QueryString["hakkimizda"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Hakkimizda Sayfası Güncelleme Başarılı!</div>";
@@ -59,10 +59,10 @@ namespace LorveRia.panel
                         HaierBaslik.Text = veri["haier_adi"].ToString();
                         HaierIcerik.InnerText = veri["haier_icerik"].ToString();
                         HaierDurum.SelectedValue = veri["haier_durum"].ToString();
-                        HaierPrevImage.Style.Add("background-image", veri["haier_resim"].ToString());
+                        HaierPrevImage.Style.Add("background-image", "url(" + veri["haier_resim"].ToString() + ")");
                         veri.Close();
-                        baglan.Close();
                     }
+                    baglan.Close();
                     if (Request.QueryString["haier"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Haier Sayfası Güncelleme Başarılı!</div>";
@@ -86,10 +86,10 @@ namespace LorveRia.panel
                         MideaBaslik.Text = veri["midea_adi"].ToString();
                         MideaIcerik.InnerText = veri["midea_icerik"].ToString();
                         MideaDurum.SelectedValue = veri["midea_durum"].ToString();
-                        MideaResimBG.Style.Add("background-image", veri["midea_resim"].ToString());
+                        MideaResimBG.Style.Add("background-image", "url(" + veri["midea_resim"].ToString() + ")");
                         veri.Close();
-                        baglan.Close();
                     }
+                    baglan.Close();
                     if (Request.QueryString["midea"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Midea Sayfası Güncelleme Başarılı!</div>";
@@ -269,10 +269,10 @@ namespace LorveRia.panel
                             VideoGenisliks.SelectedValue = veri["video_genislik"].ToString();
                             VideoYuksekliks.SelectedValue = veri["video_yukseklik"].ToString();
                             VideoDurumu.SelectedValue = veri["video_durumu"].ToString();
-                            VideoImageBG.Style.Add("background-image", veri["video_resim"].ToString());
+                            VideoImageBG.Style.Add("background-image", "url(" + veri["video_resim"].ToString() + ")");
                             veri.Close();
-                            baglan.Close();
                         }
+                        baglan.Close();
                         if (Request.QueryString["video"] == "guncellendi")
                         {
                             Uyari.Text = "<div class=\"alert alert-success text-center\">Video Güncelleme Başarılı!</div>";
@@ -428,10 +428,10 @@ namespace LorveRia.panel
                             BelgeVerilme.Text = veri["belge_verilme_nedeni"].ToString();
                             BelgeDurumu.SelectedValue = veri["belge_durumu"].ToString();
                             BelgeTarihi.Text = veri["belge_tarihi"].ToString();
-                            BelgeImageBG.Style.Add("background-image", veri["belge_resim"].ToString());
+                            BelgeImageBG.Style.Add("background-image", "url(" + veri["belge_resim"].ToString() + ")");
                             veri.Close();
-                            baglan.Close();
                         }
+                        baglan.Close();
                         if (Request.QueryString["belge"] == "guncellendi")
                         {
                             Uyari.Text = "<div class=\"alert alert-success text-center\">BElge Güncelleme Başarılı!</div>";

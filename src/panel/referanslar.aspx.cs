@@ -147,7 +147,7 @@ namespace LorveRia.panel
                             ReferansIcerik.InnerText = okuyucu["referans_icerik"].ToString();
                             ReferansKonu.Text = okuyucu["referans_konusu"].ToString();
                             ReferansDurum.SelectedValue = okuyucu["referans_durum"].ToString();
-                            ReferansResimDIV.Style.Add("background-image", ((okuyucu["referans_resim"].ToString())));
+                            ReferansResimDIV.Style.Add("background-image", "url(" + okuyucu["referans_resim"].ToString() + ")");
                             okuyucu.Close();
 
                         }

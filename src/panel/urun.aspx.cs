@@ -1367,7 +1367,7 @@ namespace LorveRia.panel
                             GrupList.SelectedValue = dr["urun_grup_kodu"].ToString();
                             SVKapasiteListesi.SelectedValue = dr["urun_kapasite_kodu"].ToString();
 
-                            UrunResimPrev.Style.Add("background-image", dr["urun_resim"].ToString());
+                            UrunResimPrev.Style.Add("background-image", "url(" + dr["urun_resim"].ToString() + ")");
 
 
 
