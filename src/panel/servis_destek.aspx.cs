@@ -347,7 +347,7 @@ namespace LorveRia.panel
                         baglanti.Close();
                     }
 
-                    if (Request.QueryString["destek"] == "guncellendi")
+                    if (Request.QueryString["talep"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">İçerik Güncellendi !</div>";
                     }
@@ -385,7 +385,7 @@ namespace LorveRia.panel
             DestekGuncelle2.Parameters.AddWithValue("@vldestek", Request.QueryString["destek_edit"]);
             DestekGuncelle2.ExecuteNonQuery();
             baglanti.Close();
-            Response.Redirect("vldestek?destek_edit=" + Request.QueryString["destek_edit"] + "&destek=guncellendi");
+            Response.Redirect("destek-olustur?destek_edit=" + Request.QueryString["destek_edit"] + "&destek=guncellendi");
         }
 
         protected void talepguncelleme_ServerClick(object sender, EventArgs e)
@@ -402,7 +402,7 @@ namespace LorveRia.panel
             talepGuncelle.Parameters.AddWithValue("@vltalep_id", Request.QueryString["talep_edit"]);
             talepGuncelle.ExecuteNonQuery();
             baglanti.Close();
-            Response.Redirect("vltalep?talep_edit=" + Request.QueryString["talep_edit"] + "&talep=guncellendi");
+            Response.Redirect("talep-olustur?talep_edit=" + Request.QueryString["talep_edit"] + "&talep=guncellendi");
         }
 
         protected void talepolusturma_ServerClick(object sender, EventArgs e)
