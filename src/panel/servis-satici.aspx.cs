@@ -419,6 +419,11 @@ namespace LorveRia.panel
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Tip Aktif !</div>";
                     }
 
+                    if (Request.QueryString["tip"] == "silme")
+                    {
+                        Uyari.Text = "<div class=\"alert alert-danger text-center\">Tip Silindi !</div>";
+                    }
+
                     if (Request.QueryString["tip"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Tip Güncellendi !</div>";
@@ -563,6 +568,11 @@ namespace LorveRia.panel
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Marka Aktif !</div>";
                     }
 
+                    if (Request.QueryString["marka"] == "silme")
+                    {
+                        Uyari.Text = "<div class=\"alert alert-danger text-center\">Marka Silindi !</div>";
+                    }
+
                     if (Request.QueryString["marka"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Marka Güncellendi !</div>";
@@ -703,6 +713,11 @@ namespace LorveRia.panel
                     if (Request.QueryString["grup"] == "aktif")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Grup Aktif !</div>";
+                    }
+
+                    if (Request.QueryString["grup"] == "silme")
+                    {
+                        Uyari.Text = "<div class=\"alert alert-danger text-center\">Grup Silindi !</div>";
                     }
 
                     if (Request.QueryString["grup"] == "guncellendi")
