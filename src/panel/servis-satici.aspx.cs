@@ -421,6 +421,11 @@ namespace LorveRia.panel
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Tip Aktif !</div>";
                     }
 
+                    if (Request.QueryString["tip"] == "silme")
+                    {
+                        Uyari.Text = "<div class=\"alert alert-danger text-center\">Tip Silindi !</div>";
+                    }
+
                     if (Request.QueryString["tip"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Tip Güncellendi !</div>";
@@ -565,6 +570,11 @@ namespace LorveRia.panel
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Marka Aktif !</div>";
                     }
 
+                    if (Request.QueryString["marka"] == "silme")
+                    {
+                        Uyari.Text = "<div class=\"alert alert-danger text-center\">Marka Silindi !</div>";
+                    }
+
                     if (Request.QueryString["marka"] == "guncellendi")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Marka Güncellendi !</div>";
@@ -705,6 +715,11 @@ namespace LorveRia.panel
                     if (Request.QueryString["grup"] == "aktif")
                     {
                         Uyari.Text = "<div class=\"alert alert-success text-center\">Grup Aktif !</div>";
+                    }
+
+                    if (Request.QueryString["grup"] == "silme")
+                    {
+                        Uyari.Text = "<div class=\"alert alert-danger text-center\">Grup Silindi !</div>";
                     }
 
                     if (Request.QueryString["grup"] == "guncellendi")

@@ -1367,7 +1367,7 @@ namespace LorveRia.panel
                             KayitliSecim(GrupList, dr["urun_grup_kodu"].ToString(), dr["urun_grup_adi"].ToString());
                             KayitliSecim(SVKapasiteListesi, dr["urun_kapasite_kodu"].ToString(), dr["urun_kapasite_adi"].ToString());
 
-                            UrunResimPrev.Style.Add("background-image", dr["urun_resim"].ToString());
+                            UrunResimPrev.Style.Add("background-image", "url(" + dr["urun_resim"].ToString() + ")");
 
 
 
