@@ -70,7 +70,8 @@ namespace LorveRia.login
                     cerez["bilet"] = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(veri["kullanici_kod"].ToString(), false, 90));
 
                     cerez.Expires = DateTime.Now.AddMinutes(90);
-                    // Sent only with requests from the site's own pages: a link or form on another site can't act in the panel.
+                    // Sent only with requests from the site's own pages, so a link or form on another site can't act in
+                    // the panel; the attribute rides on the path, as Mono's HttpCookie has no SameSite property.
                     cerez.Path = "/; SameSite=Strict";
                     Response.Cookies.Add(cerez);
                     veri.Close();
