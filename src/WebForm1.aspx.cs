@@ -37,7 +37,7 @@ namespace LorveRia
             System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient();
 
             //smtp serverın bilgileri ile birlikte gelen bilgileri barındırıyor.
-            sc.Credentials = new System.Net.NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
+            sc.Credentials = new System.Net.NetworkCredential("sender@mail.example", System.Configuration.ConfigurationManager.AppSettings["MailSifresi"]);
             //gonderici  emailine ait password stmp erişim kodudur.
 
             //E-Posta gönderimi esnasındaki port numarasıdır.

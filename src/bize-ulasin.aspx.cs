@@ -366,7 +366,7 @@ namespace LorveRia
                         }
 
                         SmtpClient client = new SmtpClient();
-                        client.Credentials = new NetworkCredential("forms@company.example", "SMTP_PASSWORD_PLACEHOLDER");
+                        client.Credentials = new NetworkCredential("forms@company.example", ConfigurationManager.AppSettings["BasvuruMailSifresi"]);
                         client.Port = 587;
                         client.Host = "smtp.office365.com";
                         client.EnableSsl = true;
@@ -541,7 +541,7 @@ namespace LorveRia
                         }
 
                         SmtpClient client = new SmtpClient();
-                        client.Credentials = new NetworkCredential("forms@company.example", "SMTP_PASSWORD_PLACEHOLDER");
+                        client.Credentials = new NetworkCredential("forms@company.example", ConfigurationManager.AppSettings["BasvuruMailSifresi"]);
                         client.Port = 587;
                         client.Host = "smtp.office365.com";
                         client.EnableSsl = true;

@@ -152,7 +152,7 @@ namespace LorveRia
             ePosta.Body = "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Konu : " + Konu + "</div></div><br/>" + "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Adı : " + HttpUtility.HtmlEncode(HizliMesajAdiniz.Text) + "</div></div><br/>"+ "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Soyadı : " + HttpUtility.HtmlEncode(HizliMesajSoyadiniz.Text) + "</div></div><br/>"+ "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Mail : " + HttpUtility.HtmlEncode(HizliMesajMail.Text) + "</div></div><br/>"+ "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Tel : " + HttpUtility.HtmlEncode(HizliTelefon.Text)  + "</div></div><br/>" + "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Mesaj : " + HttpUtility.HtmlEncode(HizliMesajIcerik.InnerText) +  "</div></div><br/>" +  "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\">Ulaşım Türü : " + ulasim + "</div></div><br/>" + "<div class=\"col-lg-12 pb-2\"><div class=\"input-group\"></div></div></div></div></div></div>" ;
             ePosta.IsBodyHtml = true;
             System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
-            smtp.Credentials = new System.Net.NetworkCredential("form@firma.example", "SMTP_PASSWORD");
+            smtp.Credentials = new System.Net.NetworkCredential("form@firma.example", System.Configuration.ConfigurationManager.AppSettings["MailSifresi"]);
             smtp.Port = 587;
             // Port 587 with EnableSsl makes the client use STARTTLS; TargetName sets the SPN used
             // for authentication.

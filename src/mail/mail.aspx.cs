@@ -56,7 +56,7 @@ namespace LorveRia.mail
                     System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
                     {
 
-                        smtp.Credentials = new System.Net.NetworkCredential("forms@company.example", "SMTP_PASSWORD");
+                        smtp.Credentials = new System.Net.NetworkCredential("forms@company.example", ConfigurationManager.AppSettings["MailSifresi"]);
                         smtp.Port = 587;
                         smtp.Host = "smtp.office365.com";
                         smtp.EnableSsl = true;
@@ -92,7 +92,7 @@ namespace LorveRia.mail
                     System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
                     {
 
-                        smtp.Credentials = new System.Net.NetworkCredential("forms@company.example", "SMTP_PASSWORD");
+                        smtp.Credentials = new System.Net.NetworkCredential("forms@company.example", ConfigurationManager.AppSettings["MailSifresi"]);
                         smtp.Port = 587;
                         smtp.Host = "smtp.office365.com";
                         smtp.EnableSsl = true;
