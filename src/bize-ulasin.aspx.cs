@@ -208,6 +208,10 @@ namespace LorveRia
                 InsanKaynaklari.Visible = true;// ıd sini html taginne kullanmama gerek kalmıyor
                 IkSection.Attributes.Add("class", "nav-item active");
                 ikatt.Style.Add("font-weight", "600");
+                if (Request.QueryString["ikmail"] == "gonderildi")
+                {
+                    Uyari.Text = "<div class=\"alert alert-success text-center border-radius-0\">Mail Başarılı Şekilde Gönderildi!</div>";
+                }
             }
         }
 
@@ -257,6 +261,8 @@ namespace LorveRia
         }
         protected void IletisimIl_Load(object sender, EventArgs e)
         {
+            // A postback keeps the chosen district; IletisimIl_SelectedIndexChanged rebinds the list for a new province.
+            if (IsPostBack) return;
 
             string BaglantiCumlesi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglan = new SqlConnection(BaglantiCumlesi);
@@ -354,7 +360,7 @@ namespace LorveRia
                         Mail.From = new MailAddress("forms@company.example", SersatBasvuruTuru.SelectedItem.Text ?? "", System.Text.Encoding.UTF8);
 
                         Mail.Subject = SersatBasvuruTuru.SelectedItem.Text;
-                        Mail.Body = "<link rel=\"stylesheet\" href=\"http://site.example/vendor/bootstrap/css/bootstrap.min.css\" /><link rel = \"stylesheet\" href=\"http://site.example/css/theme.css\" /><link rel =\"stylesheet\" href =\"http://site.example/css/theme-elements.css\"/><link rel=\"stylesheet\" href =\"http://site.example/css/demos/demo-landing.css\" /><div class=\"container py-2\" style=\"box-shadow: 0.1px 0.1px 1px 0.001px;background-color:##f1f1f1;padding:15px\"><div class=\"card\"><div class=\"card-body\"><div class=\"row\"><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"><div class=\"form-control\"> Adı Soyadı : " + sersatAd.Text + sersatSoyad.Text + "</div></div></div><br/><div class=\"col-lg-6 pb-2\"><div class=\"input-group\"> Mail : " + sersatMail.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Telefon : " + sersatTel.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> İl / İlçe : " + SersatIl.SelectedItem.Text + " " + SersatIlce.SelectedItem.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Firma Ünvanı : " + SersatFirmaUnvani.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Firma Adresi : " + SersatFirmaAdresi.InnerText + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Başvuru Notu : " + SersatBasvuruNotu.InnerText + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"></div></div></div></div></div></div>";
+                        Mail.Body = "<link rel=\"stylesheet\" href=\"http://site.example/vendor/bootstrap/css/bootstrap.min.css\" /><link rel = \"stylesheet\" href=\"http://site.example/css/theme.css\" /><link rel =\"stylesheet\" href =\"http://site.example/css/theme-elements.css\"/><link rel=\"stylesheet\" href =\"http://site.example/css/demos/demo-landing.css\" /><div class=\"container py-2\" style=\"box-shadow: 0.1px 0.1px 1px 0.001px;background-color:##f1f1f1;padding:15px\"><div class=\"card\"><div class=\"card-body\"><div class=\"row\"><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"><div class=\"form-control\"> Adı Soyadı : " + HttpUtility.HtmlEncode(sersatAd.Text + sersatSoyad.Text) + "</div></div></div><br/><div class=\"col-lg-6 pb-2\"><div class=\"input-group\"> Mail : " + HttpUtility.HtmlEncode(sersatMail.Text) + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Telefon : " + HttpUtility.HtmlEncode(sersatTel.Text) + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> İl / İlçe : " + SersatIl.SelectedItem.Text + " " + SersatIlce.SelectedItem.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Firma Ünvanı : " + HttpUtility.HtmlEncode(SersatFirmaUnvani.Text) + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Firma Adresi : " + HttpUtility.HtmlEncode(SersatFirmaAdresi.InnerText) + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Başvuru Notu : " + HttpUtility.HtmlEncode(SersatBasvuruNotu.InnerText) + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"></div></div></div></div></div></div>";
 
 
                         if (SersatBelge.HasFile)
@@ -428,6 +434,8 @@ namespace LorveRia
         }
         protected void SersatIl_Load(object sender, EventArgs e)
         {
+            // A postback keeps the chosen district; SersatIl_SelectedIndexChanged rebinds the list for a new province.
+            if (IsPostBack) return;
             string BaglantiCumlesi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglan = new SqlConnection(BaglantiCumlesi);
 
@@ -486,6 +494,8 @@ namespace LorveRia
         }
         protected void IkIl_Load(object sender, EventArgs e)
         {
+            // A postback keeps the chosen district; IkIl_SelectedIndexChanged rebinds the list for a new province.
+            if (IsPostBack) return;
             string BaglantiCumlesi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglan = new SqlConnection(BaglantiCumlesi);
 
@@ -529,7 +539,7 @@ namespace LorveRia
                         Mail.From = new MailAddress("forms@company.example", ikdepartman.SelectedItem.Text ?? "", System.Text.Encoding.UTF8);
 
                         Mail.Subject = "İş Başvurusu";
-                        Mail.Body = "<link rel=\"stylesheet\" href=\"http://site.example/vendor/bootstrap/css/bootstrap.min.css\" /><link rel = \"stylesheet\" href=\"http://site.example/css/theme.css\" /><link rel =\"stylesheet\" href =\"http://site.example/css/theme-elements.css\"/><link rel=\"stylesheet\" href =\"http://site.example/css/demos/demo-landing.css\" /><div class=\"container py-2\" style=\"box-shadow: 0.1px 0.1px 1px 0.001px;background-color:##f1f1f1;padding:15px\"><div class=\"card\"><div class=\"card-body\"><div class=\"row\"><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"><div class=\"form-control\"> Adı Soyadı : " + ikadsoyad.Text + "</div></div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> İl / İlçe : " + IkIl.SelectedItem.Text + " " + IkIlce.SelectedItem.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Firma Adresi : " + ikadres.InnerText + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"></div></div></div></div></div></div>";
+                        Mail.Body = "<link rel=\"stylesheet\" href=\"http://site.example/vendor/bootstrap/css/bootstrap.min.css\" /><link rel = \"stylesheet\" href=\"http://site.example/css/theme.css\" /><link rel =\"stylesheet\" href =\"http://site.example/css/theme-elements.css\"/><link rel=\"stylesheet\" href =\"http://site.example/css/demos/demo-landing.css\" /><div class=\"container py-2\" style=\"box-shadow: 0.1px 0.1px 1px 0.001px;background-color:##f1f1f1;padding:15px\"><div class=\"card\"><div class=\"card-body\"><div class=\"row\"><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"><div class=\"form-control\"> Adı Soyadı : " + HttpUtility.HtmlEncode(ikadsoyad.Text) + "</div></div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> İl / İlçe : " + IkIl.SelectedItem.Text + " " + IkIlce.SelectedItem.Text + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"> Firma Adresi : " + HttpUtility.HtmlEncode(ikadres.InnerText) + "</div></div><br/><div class=\"col-lg-12 pb-2\"><div class=\"input-group\"></div></div></div></div></div></div>";
 
 
                         if (ikbelgeup.HasFile)
@@ -546,7 +556,7 @@ namespace LorveRia
                         client.Host = "smtp.office365.com";
                         client.EnableSsl = true;
                         client.Send(Mail);
-                        Response.Redirect("/yetkili-servis-satici-basvurusu?sersatmail=gonderildi");
+                        Response.Redirect("/insan-kaynaklari?ikmail=gonderildi");
                         Uyari.Text = "<div class=\"alert alert-success\"><strong>Tebrikler!</strong> Formunuz Başarılı Şekilde Ekibimize İletildi! <br> Formlar Standart Olarak <strong>1 İş Günü</strong> İçerisinde İncelenir ve Geri Dönüş Yapılır. İlginizden Dolayı Teşekkür ederiz.</div>";
 
                     }

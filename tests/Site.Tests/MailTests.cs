@@ -57,14 +57,15 @@ public class MailTests(Site site)
         var browser = site.Browser();
         browser.Get("/iletisim-formu");
         Assert.Contains(">Bornova<", browser.Click("IletisimIl", ("IletisimIl", "35")));
-        browser.Click("IletisimGonder", ("IletisimKonu", "3"), ("IletisimIlce", "19"), ("IletisimAd", "Ad Soyad 3"), ("IletisimMail", "form3@visitor.example"),
+        browser.Click("IletisimKonu", ("IletisimKonu", "3"), ("IletisimIlce", "19")); // the subject, chosen after the district, posts back too
+        browser.Click("IletisimGonder", ("IletisimAd", "Ali & Veli 3"), ("IletisimMail", "form3@visitor.example"),
             ("IletisimTel", "555 0303"), ("IletisimMesaj", "iletişim mesajı 3"), ("IletisimMailUlas", "on"),
             ("bos.bin", Array.Empty<byte>())); // a file part makes the post multipart, as a browser sends this form
         Assert.Equal("/iletisim-formu?maili=gonderildi", browser.Url.PathAndQuery);
         Assert.Contains("Mail Başarılı Şekilde Gönderildi", browser.Html);
         Assert.Equal("Öneri İzmir Bornova", site.Sql("SELECT iletisim_formu_konusu || ' ' || iletisim_formu_il || ' ' || iletisim_formu_ilce FROM iletisim_formu WHERE iletisim_formu_mesaj = 'iletişim mesajı 3'"));
         ContainsAll(MailWith("iletişim mesajı 3"), "To: info@company.example, staff@company.example", "Subject: İletişim Formu", "Konusu : <b>Öneri</b>",
-            "İl : İzmir", "İlçe : Bornova", "Adsoyad : Ad Soyad 3", "Mail : form3@visitor.example", "Tel : 555 0303", "Ulaşım Türü : Lütfen Mail İle Ulaşın");
+            "İl : İzmir", "İlçe : Bornova", "Adsoyad : Ali &amp; Veli 3", "Mail : form3@visitor.example", "Tel : 555 0303", "Ulaşım Türü : Lütfen Mail İle Ulaşın");
     }
 
     [Fact]
@@ -73,15 +74,17 @@ public class MailTests(Site site)
         string document = "%PDF-1.4 " + Guid.NewGuid();
         var browser = site.Browser();
         browser.Get("/yetkili-servis-satici-basvurusu");
+        browser.Click("SersatIl", ("SersatIl", "6"));
+        Assert.Contains("Göndermek için belge seçmelisiniz", browser.Click("ServisBasvur", ("SersatIlce", "6"))); // a first try without the document
         browser.Click("ServisBasvur", ("SersatBasvuruTuru", "2"), ("sersatAd", "Servis"), ("sersatSoyad", "Basvuran4"), ("sersatMail", "servis4@visitor.example"),
-            ("sersatTel", "555 0404"), ("SersatIl", "6"), ("SersatFirmaUnvani", "Unvan 4"), ("SersatFirmaAdresi", "Adres 4"), ("SersatBasvuruNotu", "Not 4"),
+            ("sersatTel", "555 0404"), ("SersatFirmaUnvani", "Ali & Veli 4"), ("SersatFirmaAdresi", "Adres 4"), ("SersatBasvuruNotu", "Not 4"),
             ("SersatBelge", ("belge-4.pdf", Encoding.ASCII.GetBytes(document))));
         // The document is also kept in img/formbelge/ (removed here so the working tree stays clean).
         File.Delete(Assert.Single(Directory.GetFiles(Path.Combine(site.Root, "src/img/formbelge"), "*.pdf"), f => File.ReadAllText(f) == document));
         Assert.Equal("/yetkili-servis-satici-basvurusu?sersatmail=gonderildi", browser.Url.PathAndQuery);
         Assert.Contains("Mail Başarılı Şekilde Gönderildi", browser.Html);
-        ContainsAll(MailWith("Unvan 4"), "To: info@company.example, staff@company.example", "Subject: Yetkili Satıcı Başvurusu", "Adı Soyadı : ServisBasvuran4",
-            "Mail : servis4@visitor.example", "Telefon : 555 0404", "İl / İlçe : Ankara Çankaya", "Firma Adresi : Adres 4", "Başvuru Notu : Not 4",
+        ContainsAll(MailWith("Firma Ünvanı : Ali &amp; Veli 4"), "To: info@company.example, staff@company.example", "Subject: Yetkili Satıcı Başvurusu", "Adı Soyadı : ServisBasvuran4",
+            "Mail : servis4@visitor.example", "Telefon : 555 0404", "İl / İlçe : Ankara Keçiören", "Firma Adresi : Adres 4", "Başvuru Notu : Not 4",
             "filename=belge-4.pdf", document);
     }
 
@@ -90,10 +93,11 @@ public class MailTests(Site site)
     {
         var browser = site.Browser();
         browser.Get("/insan-kaynaklari");
-        browser.Click("isbasvurus", ("ikadsoyad", "Aday Bes"), ("ikdepartman", "2"), ("IkIl", "7"), ("ikadres", "Adres 5"),
+        browser.Click("IkIl", ("IkIl", "7"));
+        browser.Click("isbasvurus", ("ikadsoyad", "Ali & Veli 5"), ("ikdepartman", "2"), ("ikadres", "Adres 5"),
             ("ikbelgeup", ("cv-5.docx", "PK cv 5"u8.ToArray())));
         Assert.Contains("Mail Başarılı Şekilde Gönderildi", browser.Html);
-        ContainsAll(MailWith("Aday Bes"), "To: info@company.example, staff@company.example", "Subject: İş Başvurusu", "İl / İlçe : Antalya Muratpaşa",
+        ContainsAll(MailWith("Adı Soyadı : Ali &amp; Veli 5"), "To: info@company.example, staff@company.example", "Subject: İş Başvurusu", "İl / İlçe : Antalya Muratpaşa",
             "Firma Adresi : Adres 5", "filename=cv-5.docx", "PK cv 5");
     }
 
@@ -114,12 +118,12 @@ public class MailTests(Site site)
     public void QuickMessageByCodeMailsTheStoredRow()
     {
         site.Sql("INSERT INTO mesaj_tablosu (mesaj_kodu, mesaj_konu, mesaj_adi, mesaj_soyadi, mesaj_mail, mesaj_tel, mesaj_icerik, mesaj_ulasim) " +
-            "VALUES ('kod6', 'Proje', 'Ad6', 'Soyad6', 'm6@visitor.example', '555 0606', 'kayıtlı mesaj 6', 'Lütfen Mail İle Ulaşın')");
+            "VALUES ('kod6', 'Proje', 'Ali & Veli 6', 'Soyad6', 'm6@visitor.example', '555 0606', 'kayıtlı mesaj 6', 'Lütfen Mail İle Ulaşın')");
         var browser = site.Browser();
         browser.Get("/mail/mail.aspx?hizlimesajkodu=kod6");
         Assert.Equal("/anasayfa?mail=gonderildi", browser.Url.PathAndQuery);
         ContainsAll(MailWith("kayıtlı mesaj 6"), "To: info@company.example, staff@company.example", "Subject: Hızlı İletişim Formu", "Konu : Proje",
-            "Adı : Ad6", "Soyadı : Soyad6", "Mail : m6@visitor.example", "Tel : 555 0606", "Ulaşım Türü : Lütfen Mail İle Ulaşın");
+            "Adı : Ali &amp; Veli 6", "Soyadı : Soyad6", "Mail : m6@visitor.example", "Tel : 555 0606", "Ulaşım Türü : Lütfen Mail İle Ulaşın");
     }
 
     [Fact]
