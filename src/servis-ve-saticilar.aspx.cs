@@ -217,7 +217,7 @@ namespace LorveRia
                     string ToplamFiltre = Metin + grupsay.Text + markasay.Text + ilsay.Text;
                     if (DüzSayi > 1)
                     {
-                        if (ToplamFiltre.Length > Metin.Length + 1)
+                        if (WhereCommandQuery != "")
                         {
                             WhereCommandQuery += " and (";
                         }
@@ -289,7 +289,7 @@ namespace LorveRia
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text;
                     if (DüzSayi > 1)
                     {
-                        if (ToplamFiltre.Length > Metin.Length + 1)
+                        if (WhereCommandQuery != "")
                         {
                             WhereCommandQuery += " and (";
                         }
@@ -361,7 +361,7 @@ namespace LorveRia
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + grupsay.Text;
                     if (DüzSayi > 1)
                     {
-                        if (ToplamFiltre.Length > Metin.Length + 1)
+                        if (WhereCommandQuery != "")
                         {
                             WhereCommandQuery += " and (";
                         }
@@ -490,7 +490,7 @@ namespace LorveRia
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text + grupsay.Text;
                     if (DüzSayi > 1)
                     {
-                        if (ToplamFiltre.Length > Metin.Length + 1)
+                        if (WhereCommandQuery != "")
                         {
                             WhereCommandQuery += " and (";
                         }
@@ -575,7 +575,7 @@ namespace LorveRia
                 bag1.Open();
                 SqlCommand SayCmd = new SqlCommand("Select Count(sersat_id) AS SAY From sersat_tablosu", bag1);
                 SqlDataReader SayOku = SayCmd.ExecuteReader();
-                if (SayOku.Read() && int.Parse(SayOku["SAY"].ToString()) < 12)
+                if (SayOku.Read() && int.Parse(SayOku["SAY"].ToString()) <= FirmaSayisi)
                 {
                     DahaCokFirma.Visible = false;
                 }
@@ -614,7 +614,7 @@ namespace LorveRia
                 bag1.Open();
                 SqlCommand SayCmd = new SqlCommand("Select Count(sersat_id) AS SAY From sersat_tablosu " + IdTasi.Text, bag1);
                 SqlDataReader SayOku = SayCmd.ExecuteReader();
-                if (SayOku.Read() && int.Parse(SayOku["SAY"].ToString()) < 12)
+                if (SayOku.Read() && int.Parse(SayOku["SAY"].ToString()) <= FirmaSayisi)
                 {
                     DahaCokFirma.Visible = false;
                 }
@@ -993,7 +993,7 @@ namespace LorveRia
         protected void SerSatSearch_TextChanged(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = SerSatSearch.Text;
+            string Ufaklat = HttpUtility.UrlEncode(SerSatSearch.Text);
 
             foreach (string data in Request.QueryString.AllKeys)
             {

@@ -208,5 +208,8 @@ public class CatalogTests(Site site)
         Assert.Equal(["P1", "P2"], Shown(b.Get($"/servis-ve-saticilar?{Q(0, 0, 1)}&il=34&ilceler=13/14"), p));
         Assert.Equal(["P5"], Shown(b.Get("/servis-ve-saticilar?il=6/7&ilceler=5/9"), p));
         Assert.Equal(["P5"], Shown(b.Get("/servis-ve-saticilar?il=6&ilceler=5/6"), p));
+        Assert.Equal(["P5"], Shown(b.Get($"/servis-ve-saticilar?il=6&arama={p}P5/{p}P1"), p));
+        site.Sql("UPDATE sersat_tablosu SET sersat_marka_kodu='7' WHERE sersat_adi=$1", p + "P5"); // a one-character brand code
+        Assert.Equal(["P5"], Shown(b.Get($"/servis-ve-saticilar?marka=7&{Q(1, 0, 1)}"), p));
     }
 }
