@@ -1025,9 +1025,9 @@ namespace LorveRia
                     conn.Close();
 
                     conn.Open();
-                    // IdTasi.Text is empty here, so this counts every row in the table, including
-                    // inactive ones. No filter parameters are needed.
-                    SqlCommand cmdsqlurunsay = new SqlCommand("Select Count(urun_id) AS SAY From urunler_tablosu " + IdTasi.Text, conn);
+                    // IdTasi.Text is empty here, so this counts every active row in the table, as
+                    // the list above shows them. No filter parameters are needed.
+                    SqlCommand cmdsqlurunsay = new SqlCommand("Select Count(urun_id) AS SAY From urunler_tablosu where urun_aktif=1 " + IdTasi.Text, conn);
                     SqlDataReader drurunsay = cmdsqlurunsay.ExecuteReader();
                     if (drurunsay.Read())
                     {
@@ -1150,18 +1150,6 @@ namespace LorveRia
                 conn.Close();
 
 
-                // This runs before UrunDetaylari is bound below, so it only sees items already in
-                // the repeater at this point. On a first request there are none.
-                foreach (RepeaterItem item in UrunDetaylari.Items)
-                {
-                    HtmlControl FiyatKismi = (HtmlControl)item.FindControl("FiyatKismi");
-                    if (urun_slide_kodu2.Length < 1)
-                    {
-                        FiyatKismi.Visible = false;
-                    }
-                }
-
-
                 UrunListesi.Visible = false;
 
 
@@ -1240,6 +1228,16 @@ namespace LorveRia
                 }
 
                 conn.Close();
+
+                // Runs after UrunDetaylari is bound above, so it sees the detail item.
+                foreach (RepeaterItem item in UrunDetaylari.Items)
+                {
+                    HtmlControl FiyatKismi = (HtmlControl)item.FindControl("FiyatKismi");
+                    if (urun_slide_kodu2.Length < 1)
+                    {
+                        FiyatKismi.Visible = false;
+                    }
+                }
 
                 //Urun Bilgileri Alt kisim
                 conn.Open();
@@ -1931,9 +1929,9 @@ namespace LorveRia
         }
 
         /// <summary>
-        /// Builds a URL slug. It trims the text, lowercases ASCII letters other than Q, W and X,
-        /// maps Turkish letters to ASCII, and turns spaces into hyphens. For example, "Split Klima
-        /// Ünitesi" becomes "split-klima-Unitesi", because Ü maps to upper-case U.
+        /// Builds a URL slug. It trims the text, lowercases ASCII letters, maps Turkish letters to
+        /// lower-case ASCII, and turns spaces into hyphens. For example, "Split Klima Ünitesi"
+        /// becomes "split-klima-unitesi".
         /// </summary>
         public static string urlolustur(string Text)
         {
@@ -1957,17 +1955,20 @@ namespace LorveRia
                 icerik = icerik.Replace("N", "n");
                 icerik = icerik.Replace("O", "o");
                 icerik = icerik.Replace("P", "p");
+                icerik = icerik.Replace("Q", "q");
                 icerik = icerik.Replace("R", "r");
                 icerik = icerik.Replace("S", "s");
                 icerik = icerik.Replace("T", "t");
                 icerik = icerik.Replace("U", "u");
                 icerik = icerik.Replace("V", "v");
+                icerik = icerik.Replace("W", "w");
+                icerik = icerik.Replace("X", "x");
                 icerik = icerik.Replace("Y", "y");
                 icerik = icerik.Replace("Z", "z");
                 icerik = icerik.Replace("ğ", "g");
                 icerik = icerik.Replace("Ğ", "g");
                 icerik = icerik.Replace("ü", "u");
-                icerik = icerik.Replace("Ü", "U");
+                icerik = icerik.Replace("Ü", "u");
                 icerik = icerik.Replace("ş", "s");
                 icerik = icerik.Replace("Ş", "s");
                 icerik = icerik.Replace("ı", "i");

@@ -107,7 +107,7 @@ public class CatalogTests(Site site)
         b.Get("/urunlerimiz");
         b.Click("UrunAra", ("UrunAra", "Det" + u));
         var link = Regex.Match(b.Html, @"href=""(/urunlerimiz/\d+/[^""]+)""").Groups[1].Value;
-        Assert.EndsWith($"/det{u}-Urun", link);
+        Assert.EndsWith($"/det{u}-urun", link);
         b.Get(link);
         Assert.Contains($"<h1>Det{u} Ürün</h1>", b.Html);
         Assert.Contains("Kısa" + u, b.Html);
