@@ -86,12 +86,14 @@ public class PanelSupportTests(Site site)
     {
         var b = site.SignedIn();
         long top = Convert.ToInt64(site.Sql("SELECT COALESCE(MAX(ss_sirasi),0) FROM sss_tablosu")) + 10;
-        string q1 = $"Soru Bir {Tag}", q2 = $"Soru İki {Tag}";
-        foreach (var (q, order) in new[] { (q1, top), (q2, top + 1) })
+        void Add(string q, long order)
         {
             b.Get("/panel/sss-ekle");
             Assert.Contains("SSS Başarıyla Eklendi", b.Click("ssseklebutton", ("sssdurumu", "1"), ("SssSirasi", order.ToString()), ("sssbaslik", q), ("sssicerik", "Cevap " + q)));
         }
+        string q1 = $"Soru Bir {Tag}", q2 = $"Soru İki {Tag}";
+        Add(q1, top);
+        Add(q2, top + 1);
         long id1 = Id("SELECT sss_id FROM sss_tablosu WHERE sss_adi=$1", q1), id2 = Id("SELECT sss_id FROM sss_tablosu WHERE sss_adi=$1", q2);
         b.Get($"/panel/sss-ekle?sss_edit={id2}");
         Assert.Contains($"<b>{q1}</b>", b.Click("SssSirasi", ("SssSirasi", top.ToString())));
@@ -110,11 +112,8 @@ public class PanelSupportTests(Site site)
         Assert.Equal(0L, site.Sql("SELECT COUNT(*) FROM sss_tablosu WHERE sss_id=$1", id1));
 
         // A question added on a used order moves that one past the highest order, whatever was added last.
-        foreach (var (q, order) in new[] { ($"Soru Üç {Tag}", top - 1), ($"Soru Dört {Tag}", top) })
-        {
-            b.Get("/panel/sss-ekle");
-            b.Click("ssseklebutton", ("sssdurumu", "1"), ("SssSirasi", order.ToString()), ("sssbaslik", q), ("sssicerik", "Cevap " + q));
-        }
+        Add($"Soru Üç {Tag}", top - 1);
+        Add($"Soru Dört {Tag}", top);
         Assert.Equal(top + 1, site.Sql("SELECT ss_sirasi FROM sss_tablosu WHERE sss_id=$1", id2));
     }
 
