@@ -1,4 +1,4 @@
-<%@ Page Title="Anasayfa" Language="C#" MasterPageFile="~/front.Master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="LorveRia._default" %>
+<%@ Page Title="Anasayfa" Language="C#" MasterPageFile="~/front.Master" AutoEventWireup="true" CodeBehind="default.aspx.cs" Inherits="LorveRia._default" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="slider">
         <asp:Repeater ID="SlideRepet" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="Servis ve Satıcılar" Language="C#" MasterPageFile="~/front.Master" AutoEventWireup="true" CodeBehind="servis-ve-saticilar.aspx.cs" Inherits="LorveRia.servisler_ve_saticilar" %>
+<%@ Page Title="Servis ve Satıcılar" Language="C#" MasterPageFile="~/front.Master" AutoEventWireup="true" CodeBehind="servisler-ve-saticilar.aspx.cs" Inherits="LorveRia.servisler_ve_saticilar" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
     <asp:Label ID="markasay" runat="server" Visible="false"></asp:Label>
