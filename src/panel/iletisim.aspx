@@ -1,4 +1,4 @@
-<%@ Page ValidateRequest="false" Title="İletişim" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="bize_ulasin.aspx.cs" Inherits="LorveRia.panel.bize_ulasin" %>
+<%@ Page ValidateRequest="false" Title="İletişim" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="iletisim.aspx.cs" Inherits="LorveRia.panel.bize_ulasin" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="Uyari" runat="server"></asp:Label>
     <div id="Iletisim" runat="server" visible="false">

@@ -1,4 +1,4 @@
-<%@ Page Title="Yazılım Destek" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="servis_destek.aspx.cs" Inherits="LorveRia.panel.servis_destek" %>
+<%@ Page Title="Yazılım Destek" Language="C#" MasterPageFile="~/panel/panel.Master" AutoEventWireup="true" CodeBehind="servis-destek.aspx.cs" Inherits="LorveRia.panel.servis_destek" %>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div>
         <a id="desteklist" runat="server" href="/panel/vldestek">Destekler</a>
