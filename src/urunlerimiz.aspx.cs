@@ -195,8 +195,8 @@ namespace LorveRia
                 conn.Close();
             }
 
-            //Query Orurun_adi
-            string Orurun_adi = "";
+            //Query BirlestirQuery
+            string BirlestirQuery = "";
             // Rebuilds the query string as key=value pairs, with "&" between them and none after
             // the last key. The result is not used later in Page_Load.
             foreach (string s in Request.QueryString.AllKeys)
@@ -204,11 +204,11 @@ namespace LorveRia
                 // The last pair is found by comparing key names with the last element of AllKeys.
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
                 {
-                    Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                    BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                 }
                 else
                 {
-                    Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                    BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                 }
             }
 
@@ -1369,7 +1369,7 @@ namespace LorveRia
 
 
 
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string markaid = "";
 
             // Gathers the checked codes. After the reset above this is just the sender's code, but
@@ -1395,7 +1395,7 @@ namespace LorveRia
 
                 }
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 // If the replaced key is last and markaid is empty, nothing is appended, so the
@@ -1406,12 +1406,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(markaid))
                         {
-                            Orurun_adi = Orurun_adi + "marka=" + markaid;
+                            BirlestirQuery = BirlestirQuery + "marka=" + markaid;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -1421,36 +1421,36 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(markaid))
                         {
-                            Orurun_adi = Orurun_adi + "marka=" + markaid + "&";
+                            BirlestirQuery = BirlestirQuery + "marka=" + markaid + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
             // Adds marka when the current URL lacks it. For example, "grup=3" with brand 7 chosen
             // becomes "grup=3&marka=7", and an empty query string becomes "marka=7".
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["marka"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&marka=" + markaid;
+                    BirlestirQuery = BirlestirQuery + "&marka=" + markaid;
                 }
             }
             else
             {
                 if (Request.QueryString["marka"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "marka=" + markaid;
+                    BirlestirQuery = BirlestirQuery + "marka=" + markaid;
                 }
             }
 
             // Response.Redirect ends the request here, so nothing after it in the page cycle runs
             // for this postback.
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
 
         }
@@ -1470,7 +1470,7 @@ namespace LorveRia
 
 
 
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string grupid = "";
 
             foreach (RepeaterItem item in GrupRepet.Items)
@@ -1494,7 +1494,7 @@ namespace LorveRia
 
                 }
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
@@ -1503,12 +1503,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(grupid))
                         {
-                            Orurun_adi = Orurun_adi + "grup=" + grupid;
+                            BirlestirQuery = BirlestirQuery + "grup=" + grupid;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -1518,32 +1518,32 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(grupid))
                         {
-                            Orurun_adi = Orurun_adi + "grup=" + grupid + "&";
+                            BirlestirQuery = BirlestirQuery + "grup=" + grupid + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["grup"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&grup=" + grupid;
+                    BirlestirQuery = BirlestirQuery + "&grup=" + grupid;
                 }
             }
             else
             {
                 if (Request.QueryString["grup"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "grup=" + grupid;
+                    BirlestirQuery = BirlestirQuery + "grup=" + grupid;
                 }
             }
 
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
 
         }
@@ -1563,7 +1563,7 @@ namespace LorveRia
 
 
 
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string tipid = "";
 
             foreach (RepeaterItem item in TipRepet.Items)
@@ -1587,7 +1587,7 @@ namespace LorveRia
 
                 }
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
@@ -1596,12 +1596,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(tipid))
                         {
-                            Orurun_adi = Orurun_adi + "tip=" + tipid;
+                            BirlestirQuery = BirlestirQuery + "tip=" + tipid;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -1611,32 +1611,32 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(tipid))
                         {
-                            Orurun_adi = Orurun_adi + "tip=" + tipid + "&";
+                            BirlestirQuery = BirlestirQuery + "tip=" + tipid + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["tip"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&tip=" + tipid;
+                    BirlestirQuery = BirlestirQuery + "&tip=" + tipid;
                 }
             }
             else
             {
                 if (Request.QueryString["tip"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "tip=" + tipid;
+                    BirlestirQuery = BirlestirQuery + "tip=" + tipid;
                 }
             }
 
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
 
         }
@@ -1656,7 +1656,7 @@ namespace LorveRia
 
 
 
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string turid = "";
 
             foreach (RepeaterItem item in TurRepet.Items)
@@ -1680,7 +1680,7 @@ namespace LorveRia
 
                 }
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
@@ -1689,12 +1689,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(turid))
                         {
-                            Orurun_adi = Orurun_adi + "tur=" + turid;
+                            BirlestirQuery = BirlestirQuery + "tur=" + turid;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -1704,32 +1704,32 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(turid))
                         {
-                            Orurun_adi = Orurun_adi + "tur=" + turid + "&";
+                            BirlestirQuery = BirlestirQuery + "tur=" + turid + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["tur"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&tur=" + turid;
+                    BirlestirQuery = BirlestirQuery + "&tur=" + turid;
                 }
             }
             else
             {
                 if (Request.QueryString["tur"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "tur=" + turid;
+                    BirlestirQuery = BirlestirQuery + "tur=" + turid;
                 }
             }
 
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
 
         }
@@ -1749,7 +1749,7 @@ namespace LorveRia
 
 
 
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string cinsid = "";
 
             foreach (RepeaterItem item in CinsRepet.Items)
@@ -1773,7 +1773,7 @@ namespace LorveRia
 
                 }
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
@@ -1782,12 +1782,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(cinsid))
                         {
-                            Orurun_adi = Orurun_adi + "cins=" + cinsid;
+                            BirlestirQuery = BirlestirQuery + "cins=" + cinsid;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -1797,32 +1797,32 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(cinsid))
                         {
-                            Orurun_adi = Orurun_adi + "cins=" + cinsid + "&";
+                            BirlestirQuery = BirlestirQuery + "cins=" + cinsid + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["cins"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&cins=" + cinsid;
+                    BirlestirQuery = BirlestirQuery + "&cins=" + cinsid;
                 }
             }
             else
             {
                 if (Request.QueryString["cins"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "cins=" + cinsid;
+                    BirlestirQuery = BirlestirQuery + "cins=" + cinsid;
                 }
             }
 
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
 
         }
@@ -1843,7 +1843,7 @@ namespace LorveRia
 
 
 
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string kapasiteid = "";
 
             foreach (RepeaterItem item in KapasiteRepet.Items)
@@ -1867,7 +1867,7 @@ namespace LorveRia
 
                 }
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
@@ -1876,12 +1876,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(kapasiteid))
                         {
-                            Orurun_adi = Orurun_adi + "kapasite=" + kapasiteid;
+                            BirlestirQuery = BirlestirQuery + "kapasite=" + kapasiteid;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -1891,32 +1891,32 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(kapasiteid))
                         {
-                            Orurun_adi = Orurun_adi + "kapasite=" + kapasiteid + "&";
+                            BirlestirQuery = BirlestirQuery + "kapasite=" + kapasiteid + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["kapasite"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&kapasite=" + kapasiteid;
+                    BirlestirQuery = BirlestirQuery + "&kapasite=" + kapasiteid;
                 }
             }
             else
             {
                 if (Request.QueryString["kapasite"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "kapasite=" + kapasiteid;
+                    BirlestirQuery = BirlestirQuery + "kapasite=" + kapasiteid;
                 }
             }
 
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
 
         }
@@ -2018,7 +2018,7 @@ namespace LorveRia
             // The loader image is set on this response, but the redirect below replaces the
             // response, so it shows only if the markup or client script displays it first.
             Yukleyici.Attributes.Add("src", "/img/loading.svg");
-            string Orurun_adi = "";
+            string BirlestirQuery = "";
             string urunyukle = "";
             int step = 0;
             if (Request.QueryString["urun-yukle"] != null)
@@ -2038,7 +2038,7 @@ namespace LorveRia
             {
                 urunyukle = "2";
             }
-            //Query Orurun_adi
+            //Query BirlestirQuery
             foreach (string s in Request.QueryString.AllKeys)
             {
                 if (Request.QueryString.AllKeys[Request.QueryString.AllKeys.Length - 1] == s)
@@ -2047,12 +2047,12 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(urunyukle))
                         {
-                            Orurun_adi = Orurun_adi + "urun-yukle=" + urunyukle;
+                            BirlestirQuery = BirlestirQuery + "urun-yukle=" + urunyukle;
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString();
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString();
                     }
 
                 }
@@ -2062,34 +2062,34 @@ namespace LorveRia
                     {
                         if (!string.IsNullOrEmpty(urunyukle))
                         {
-                            Orurun_adi = Orurun_adi + "urun-yukle=" + urunyukle + "&";
+                            BirlestirQuery = BirlestirQuery + "urun-yukle=" + urunyukle + "&";
                         }
                     }
                     else
                     {
-                        Orurun_adi = Orurun_adi + s + "=" + Request.QueryString[s].ToString() + "&";
+                        BirlestirQuery = BirlestirQuery + s + "=" + Request.QueryString[s].ToString() + "&";
                     }
                 }
             }
 
             // Appends urun-yukle when the current URL lacks it, in the same way as the filter
             // handlers.
-            if (Orurun_adi.Length > 0)
+            if (BirlestirQuery.Length > 0)
             {
                 if (Request.QueryString["urun-yukle"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "&urun-yukle=" + urunyukle;
+                    BirlestirQuery = BirlestirQuery + "&urun-yukle=" + urunyukle;
                 }
             }
             else
             {
                 if (Request.QueryString["urun-yukle"] == null)
                 {
-                    Orurun_adi = Orurun_adi + "urun-yukle=" + urunyukle;
+                    BirlestirQuery = BirlestirQuery + "urun-yukle=" + urunyukle;
                 }
             }
 
-            Response.Redirect("/urunlerimiz?" + Orurun_adi);
+            Response.Redirect("/urunlerimiz?" + BirlestirQuery);
 
         }
         /// <summary>
