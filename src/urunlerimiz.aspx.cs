@@ -214,7 +214,7 @@ namespace LorveRia
 
 
 
-            string Oradetay = "";
+            string WhereCommandQuery = "";
             List<string> filtreDegerleri = new List<string>();
 
             if (!IsPostBack)
@@ -335,9 +335,9 @@ namespace LorveRia
 
                         if (Ogonderilen.Length > (Odil))
                         {
-                            // Used when Oradetay already holds a Where clause, so this list is
+                            // Used when WhereCommandQuery already holds a Where clause, so this list is
                             // joined to it.
-                            Oradetay = Oradetay + " and (";
+                            WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -348,7 +348,7 @@ namespace LorveRia
                             // Opens the clause directly. For example, marka=5/7 with short labels
                             // produces " Where urun_aktif=1 and ( urun_marka_kodu = @filtre0  or
                             // urun_marka_kodu = @filtre1 )".
-                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -361,37 +361,37 @@ namespace LorveRia
                     string tempmar = "";
                     // The first value after an opened bracket is written without a connector and
                     // clears Oilkdeger. Later values in the same list take "or". With a single
-                    // value, "and" is used when Oradetay is non-empty.
+                    // value, "and" is used when WhereCommandQuery is non-empty.
                     foreach (var word in words)
                     {
 
-                        if (Oradetay != "")
+                        if (WhereCommandQuery != "")
                         {
 
                             if (Oilkdeger)
                             {
-                                Oradetay = Oradetay + " urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 tempmar = tempmar + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
-                                Oradetay = Oradetay + " and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 tempmar = tempmar + word;
                             }
                             else
                             {
-                                Oradetay = Oradetay + " or urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " or urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 tempmar = tempmar + "_" + word;
                             }
 
                         }
                         else
                         {
-                            // Only reached while Oradetay is still empty, so this adds the one
+                            // Only reached while WhereCommandQuery is still empty, so this adds the one
                             // Where clause and the urun_aktif=1 condition. Later blocks then see a
-                            // non-empty Oradetay and append to it.
-                            Oradetay = Oradetay + " Where urun_aktif=1 and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                            // non-empty WhereCommandQuery and append to it.
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             tempmar = tempmar + word;
                         }
                         // Re-checks the radio button whose code label equals the value, so the
@@ -412,13 +412,13 @@ namespace LorveRia
                     // Closes the bracket only if this block opened one.
                     if (OBirdenfazla)
                     {
-                        Oradetay = Oradetay + ")";
+                        WhereCommandQuery = WhereCommandQuery + ")";
                     }
-                    // IdTasi holds the combined clause so far. Each later block reads Oradetay,
+                    // IdTasi holds the combined clause so far. Each later block reads WhereCommandQuery,
                     // not IdTasi, and overwrites IdTasi with the longer clause. The block order
                     // marka, grup, tur, tip, cins, kapasite fixes the clause order and the
                     // parameter numbering.
-                    IdTasi.Text = Oradetay;
+                    IdTasi.Text = WhereCommandQuery;
 
                 }
 
@@ -445,7 +445,7 @@ namespace LorveRia
 
                         if (Ogonderilen.Length > (gelen.Length + 1))
                         {
-                            Oradetay = Oradetay + " and (";
+                            WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -453,7 +453,7 @@ namespace LorveRia
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
                             Oilkdeger = true;
                             OBirdenfazla = true;
                         }
@@ -466,30 +466,30 @@ namespace LorveRia
                     foreach (var word in words)
                     {
 
-                        if (Oradetay != "")
+                        if (WhereCommandQuery != "")
                         {
 
                             if (Oilkdeger)
                             {
-                                Oradetay = Oradetay + " urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temgrup = temgrup + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
-                                Oradetay = Oradetay + " and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temgrup = temgrup + word;
                             }
                             else
                             {
-                                Oradetay = Oradetay + " or urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " or urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temgrup = temgrup + "_" + word;
                             }
 
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             temgrup = temgrup + word;
                         }
                         //Radio Live
@@ -553,9 +553,9 @@ namespace LorveRia
 
                     if (OBirdenfazla)
                     {
-                        Oradetay = Oradetay + ")";
+                        WhereCommandQuery = WhereCommandQuery + ")";
                     }
-                    IdTasi.Text = Oradetay;
+                    IdTasi.Text = WhereCommandQuery;
 
                 }
 
@@ -582,7 +582,7 @@ namespace LorveRia
 
                         if (Ogonderilen.Length > (gelen.Length + 1))
                         {
-                            Oradetay = Oradetay + " and (";
+                            WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -590,7 +590,7 @@ namespace LorveRia
                         else
                         {
                             // Opens the clause when no earlier clause was detected.
-                            Oradetay = Oradetay + " where urun_aktif=1 and (";
+                            WhereCommandQuery = WhereCommandQuery + " where urun_aktif=1 and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -604,30 +604,30 @@ namespace LorveRia
                     foreach (var word in words)
                     {
 
-                        if (Oradetay != "")
+                        if (WhereCommandQuery != "")
                         {
 
                             if (Oilkdeger)
                             {
-                                Oradetay = Oradetay + " urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temtur = temtur + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
-                                Oradetay = Oradetay + " and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temtur = temtur + word;
                             }
                             else
                             {
-                                Oradetay = Oradetay + " or urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " or urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temtur = temtur + "_" + word;
                             }
 
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             temtur = temtur + word;
                         }
 
@@ -687,10 +687,10 @@ namespace LorveRia
 
                     if (OBirdenfazla)
                     {
-                        Oradetay = Oradetay + ")";
+                        WhereCommandQuery = WhereCommandQuery + ")";
                     }
 
-                    IdTasi.Text = Oradetay;
+                    IdTasi.Text = WhereCommandQuery;
 
                 }
 
@@ -718,14 +718,14 @@ namespace LorveRia
 
                         if (Ogonderilen.Length > (gelen.Length + 1))
                         {
-                            Oradetay = Oradetay + " and (";
+                            WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
                             Oilkdeger = true;
                             OBirdenfazla = true;
                         }
@@ -739,30 +739,30 @@ namespace LorveRia
                     foreach (var word in words)
                     {
 
-                        if (Oradetay != "")
+                        if (WhereCommandQuery != "")
                         {
 
                             if (Oilkdeger)
                             {
-                                Oradetay = Oradetay + " urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temptip = temptip + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
-                                Oradetay = Oradetay + " and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temptip = temptip + word;
                             }
                             else
                             {
-                                Oradetay = Oradetay + " or urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " or urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temptip = temptip + "_" + word;
                             }
 
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             temptip = temptip + word;
                         }
 
@@ -783,9 +783,9 @@ namespace LorveRia
 
                     if (OBirdenfazla)
                     {
-                        Oradetay = Oradetay + ")";
+                        WhereCommandQuery = WhereCommandQuery + ")";
                     }
-                    IdTasi.Text = Oradetay;
+                    IdTasi.Text = WhereCommandQuery;
 
                 }
 
@@ -815,14 +815,14 @@ namespace LorveRia
 
                         if (Ogonderilen.Length > (gelen.Length + 1))
                         {
-                            Oradetay = Oradetay + " and (";
+                            WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
                             Oilkdeger = true;
                             OBirdenfazla = true;
                         }
@@ -836,30 +836,30 @@ namespace LorveRia
                     foreach (var word in words)
                     {
 
-                        if (Oradetay != "")
+                        if (WhereCommandQuery != "")
                         {
 
                             if (Oilkdeger)
                             {
-                                Oradetay = Oradetay + " urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temcins = temcins + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
-                                Oradetay = Oradetay + " and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temcins = temcins + word;
                             }
                             else
                             {
-                                Oradetay = Oradetay + " or urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " or urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temcins = temcins + "_" + word;
                             }
 
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             temcins = temcins + word;
                         }
 
@@ -878,10 +878,10 @@ namespace LorveRia
 
                     if (OBirdenfazla)
                     {
-                        Oradetay = Oradetay + ")";
+                        WhereCommandQuery = WhereCommandQuery + ")";
                     }
 
-                    IdTasi.Text = Oradetay;
+                    IdTasi.Text = WhereCommandQuery;
 
                 }
 
@@ -907,7 +907,7 @@ namespace LorveRia
 
                         if (Ogonderilen.Length > (gelen.Length + 1))
                         {
-                            Oradetay = Oradetay + " and (";
+                            WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
                             Osonrakideger = false;
                             OBirdenfazla = true;
@@ -915,7 +915,7 @@ namespace LorveRia
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and (";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
                             Oilkdeger = true;
                             OBirdenfazla = true;
                         }
@@ -929,30 +929,30 @@ namespace LorveRia
                     foreach (var word in words)
                     {
 
-                        if (Oradetay != "")
+                        if (WhereCommandQuery != "")
                         {
 
                             if (Oilkdeger)
                             {
-                                Oradetay = Oradetay + " urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temkapasite = temkapasite + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
-                                Oradetay = Oradetay + " and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temkapasite = temkapasite + word;
                             }
                             else
                             {
-                                Oradetay = Oradetay + " or urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                                WhereCommandQuery = WhereCommandQuery + " or urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                                 temkapasite = temkapasite + "_" + word;
                             }
 
                         }
                         else
                         {
-                            Oradetay = Oradetay + " Where urun_aktif=1 and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
+                            WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             temkapasite = temkapasite + word;
                         }
 
@@ -971,10 +971,10 @@ namespace LorveRia
 
                     if (OBirdenfazla)
                     {
-                        Oradetay = Oradetay + ")";
+                        WhereCommandQuery = WhereCommandQuery + ")";
                     }
 
-                    IdTasi.Text = Oradetay;
+                    IdTasi.Text = WhereCommandQuery;
 
                 }
 
