@@ -323,7 +323,7 @@ namespace LorveRia
                     // Joins the other filters' label texts with this value. Only the total length
                     // is used, as a rough sign of whether other filters already add conditions.
                     // The labels hold whatever earlier blocks or the markup put there.
-                    string Ogonderilen = GrupSay.Text + TurSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TipSay.Text;
+                    string ToplamFiltre = GrupSay.Text + TurSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TipSay.Text;
                     // The threshold grows with the number of active brands. For example, 3 active
                     // brands give 3*9+4 = 31, so the "and (" branch needs more than 31 combined
                     // characters.
@@ -333,7 +333,7 @@ namespace LorveRia
                     if (Toplam > 1)
                     {
 
-                        if (Ogonderilen.Length > (Odil))
+                        if (ToplamFiltre.Length > (Odil))
                         {
                             // Used when WhereCommandQuery already holds a Where clause, so this list is
                             // joined to it.
@@ -438,12 +438,12 @@ namespace LorveRia
 
                     // The check below compares the combined length with this value's length plus
                     // one. It is true once the other labels hold at least two characters together.
-                    string Ogonderilen = MarkaSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TipSay.Text;
+                    string ToplamFiltre = MarkaSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TipSay.Text;
 
                     if (Toplam > 1)
                     {
 
-                        if (Ogonderilen.Length > (gelen.Length + 1))
+                        if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
@@ -576,11 +576,11 @@ namespace LorveRia
                     TurSay.Text = HttpUtility.HtmlEncode(gelen);
 
 
-                    string Ogonderilen = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TipSay.Text;
+                    string ToplamFiltre = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TipSay.Text;
                     if (Toplam > 1)
                     {
 
-                        if (Ogonderilen.Length > (gelen.Length + 1))
+                        if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
@@ -709,14 +709,14 @@ namespace LorveRia
                     TipSay.Text = HttpUtility.HtmlEncode(gelen);
 
 
-                    string Ogonderilen = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TurSay.Text;
+                    string ToplamFiltre = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TurSay.Text;
                     // Odil is computed from the active type count but is not used in the check
                     // below.
                     int Odil = (int.Parse(tiptop) * 9);
                     if (Toplam > 1)
                     {
 
-                        if (Ogonderilen.Length > (gelen.Length + 1))
+                        if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
@@ -807,13 +807,13 @@ namespace LorveRia
 
                     // The kind block checks the same length rule as the others. Its label was set
                     // just above, so later blocks include it in their own length.
-                    string Ogonderilen = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + gelen + TipSay.Text + TurSay.Text;
+                    string ToplamFiltre = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + gelen + TipSay.Text + TurSay.Text;
 
 
                     if (Toplam > 1)
                     {
 
-                        if (Ogonderilen.Length > (gelen.Length + 1))
+                        if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
@@ -898,14 +898,14 @@ namespace LorveRia
                     bool OBirdenfazla = false;
                     KapasiteSay.Text = HttpUtility.HtmlEncode(gelen);
 
-                    string Ogonderilen = MarkaSay.Text + GrupSay.Text + gelen + CinsSay.Text + TipSay.Text + TurSay.Text;
+                    string ToplamFiltre = MarkaSay.Text + GrupSay.Text + gelen + CinsSay.Text + TipSay.Text + TurSay.Text;
 
 
 
                     if (Toplam > 1)
                     {
 
-                        if (Ogonderilen.Length > (gelen.Length + 1))
+                        if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
                             Oilkdeger = true;
