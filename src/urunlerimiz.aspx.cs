@@ -222,8 +222,8 @@ namespace LorveRia
 
                 //Marka Tekrar
                 conn.Open();
-                // These counts are read once per first load. Only the brand count (markatop) and
-                // the type count (tiptop) are used, in the threshold sums. COUNT always returns
+                // These counts are read once per first load. Only the brand count (markatop) is
+                // used, in the threshold sum. COUNT always returns
                 // one row, so the strings are never left empty.
                 SqlCommand cmdsqlmarkaadet = new SqlCommand("Select COUNT(urun_marka_kodu) AS MARKATOPLAM from marka_tablosu Where urun_marka_durumu=1", conn);
                 SqlDataReader drmarkaadet = cmdsqlmarkaadet.ExecuteReader();
@@ -710,9 +710,6 @@ namespace LorveRia
 
 
                     string ToplamFiltre = MarkaSay.Text + GrupSay.Text + KapasiteSay.Text + CinsSay.Text + gelen + TurSay.Text;
-                    // Odil is computed from the active type count but is not used in the check
-                    // below.
-                    int Odil = (int.Parse(tiptop) * 9);
                     if (Toplam > 1)
                     {
 
