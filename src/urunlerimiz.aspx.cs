@@ -327,13 +327,13 @@ namespace LorveRia
                     // The threshold grows with the number of active brands. For example, 3 active
                     // brands give 3*9+4 = 31, so the "and (" branch needs more than 31 combined
                     // characters.
-                    int Odil = ((int.Parse(markatop) * 9) + 4);
+                    int UzunlukEsigi = ((int.Parse(markatop) * 9) + 4);
                     // Several values are grouped into one parenthesised OR list. A single value
                     // sets Osonrakideger so it is joined with "and" or starts the Where clause.
                     if (Toplam > 1)
                     {
 
-                        if (ToplamFiltre.Length > (Odil))
+                        if (ToplamFiltre.Length > (UzunlukEsigi))
                         {
                             // Used when WhereCommandQuery already holds a Where clause, so this list is
                             // joined to it.
