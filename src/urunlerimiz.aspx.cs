@@ -1375,7 +1375,7 @@ namespace LorveRia
             {
                 HtmlInputRadioButton MarkaCheck = (HtmlInputRadioButton)item.FindControl("MarkaCheck");
                 Label MarkaKodu = (Label)item.FindControl("MarkaKodu");
-                if (MarkaCheck.Checked == true)
+                if (MarkaCheck.Checked)
                 {
                     string text = MarkaKodu.Text;
 
@@ -1474,7 +1474,7 @@ namespace LorveRia
             {
                 HtmlInputRadioButton GrupCheck = (HtmlInputRadioButton)item.FindControl("GrupCheck");
                 Label GrupKodu = (Label)item.FindControl("GrupKodu");
-                if (GrupCheck.Checked == true)
+                if (GrupCheck.Checked)
                 {
                     string text = GrupKodu.Text;
 
@@ -1567,7 +1567,7 @@ namespace LorveRia
             {
                 HtmlInputRadioButton TipCheck = (HtmlInputRadioButton)item.FindControl("TipCheck");
                 Label TipKodu = (Label)item.FindControl("TipKodu");
-                if (TipCheck.Checked == true)
+                if (TipCheck.Checked)
                 {
                     string text = TipKodu.Text;
 
@@ -1660,7 +1660,7 @@ namespace LorveRia
             {
                 HtmlInputRadioButton TurCheck = (HtmlInputRadioButton)item.FindControl("TurCheck");
                 Label TurKodu = (Label)item.FindControl("TurKodu");
-                if (TurCheck.Checked == true)
+                if (TurCheck.Checked)
                 {
                     string text = TurKodu.Text;
 
@@ -1753,7 +1753,7 @@ namespace LorveRia
             {
                 HtmlInputRadioButton CinsCheck = (HtmlInputRadioButton)item.FindControl("CinsCheck");
                 Label CinsKodu = (Label)item.FindControl("CinsKodu");
-                if (CinsCheck.Checked == true)
+                if (CinsCheck.Checked)
                 {
                     string text = CinsKodu.Text;
 
@@ -1847,7 +1847,7 @@ namespace LorveRia
             {
                 HtmlInputRadioButton KapasiteCheck = (HtmlInputRadioButton)item.FindControl("KapasiteCheck");
                 Label KapasiteKodu = (Label)item.FindControl("KapasiteKodu");
-                if (KapasiteCheck.Checked == true)
+                if (KapasiteCheck.Checked)
                 {
                     string text = KapasiteKodu.Text;
 
