@@ -358,7 +358,6 @@ namespace LorveRia
                     {
                         Osonrakideger = true;
                     }
-                    string tempmar = "";
                     // The first value after an opened bracket is written without a connector and
                     // clears Oilkdeger. Later values in the same list take "or". With a single
                     // value, "and" is used when WhereCommandQuery is non-empty.
@@ -371,18 +370,15 @@ namespace LorveRia
                             if (Oilkdeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                tempmar = tempmar + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                tempmar = tempmar + word;
                             }
                             else
                             {
                                 WhereCommandQuery = WhereCommandQuery + " or urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                tempmar = tempmar + "_" + word;
                             }
 
                         }
@@ -392,7 +388,6 @@ namespace LorveRia
                             // Where clause and the urun_aktif=1 condition. Later blocks then see a
                             // non-empty WhereCommandQuery and append to it.
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                            tempmar = tempmar + word;
                         }
                         // Re-checks the radio button whose code label equals the value, so the
                         // chosen filter shows as selected after the redirect. Matching is exact
@@ -462,7 +457,6 @@ namespace LorveRia
                     {
                         Osonrakideger = true;
                     }
-                    string temgrup = "";
                     foreach (var word in words)
                     {
 
@@ -472,25 +466,21 @@ namespace LorveRia
                             if (Oilkdeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temgrup = temgrup + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temgrup = temgrup + word;
                             }
                             else
                             {
                                 WhereCommandQuery = WhereCommandQuery + " or urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temgrup = temgrup + "_" + word;
                             }
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                            temgrup = temgrup + word;
                         }
                         //Radio Live
                         foreach (RepeaterItem item in GrupRepet.Items)
@@ -600,7 +590,6 @@ namespace LorveRia
                     {
                         Osonrakideger = true;
                     }
-                    string temtur = "";
                     foreach (var word in words)
                     {
 
@@ -610,25 +599,21 @@ namespace LorveRia
                             if (Oilkdeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temtur = temtur + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temtur = temtur + word;
                             }
                             else
                             {
                                 WhereCommandQuery = WhereCommandQuery + " or urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temtur = temtur + "_" + word;
                             }
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                            temtur = temtur + word;
                         }
 
 
@@ -732,7 +717,6 @@ namespace LorveRia
                         Osonrakideger = true;
                     }
 
-                    string temptip = "";
                     foreach (var word in words)
                     {
 
@@ -742,25 +726,21 @@ namespace LorveRia
                             if (Oilkdeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temptip = temptip + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temptip = temptip + word;
                             }
                             else
                             {
                                 WhereCommandQuery = WhereCommandQuery + " or urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temptip = temptip + "_" + word;
                             }
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                            temptip = temptip + word;
                         }
 
 
@@ -829,7 +809,6 @@ namespace LorveRia
                         Osonrakideger = true;
                     }
 
-                    string temcins = "";
                     foreach (var word in words)
                     {
 
@@ -839,25 +818,21 @@ namespace LorveRia
                             if (Oilkdeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temcins = temcins + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temcins = temcins + word;
                             }
                             else
                             {
                                 WhereCommandQuery = WhereCommandQuery + " or urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temcins = temcins + "_" + word;
                             }
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                            temcins = temcins + word;
                         }
 
                         //Radio Live
@@ -922,7 +897,6 @@ namespace LorveRia
                         Osonrakideger = true;
                     }
 
-                    string temkapasite = "";
                     foreach (var word in words)
                     {
 
@@ -932,25 +906,21 @@ namespace LorveRia
                             if (Oilkdeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temkapasite = temkapasite + word;
                                 Oilkdeger = false;
                             }
                             else if (Osonrakideger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temkapasite = temkapasite + word;
                             }
                             else
                             {
                                 WhereCommandQuery = WhereCommandQuery + " or urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                temkapasite = temkapasite + "_" + word;
                             }
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                            temkapasite = temkapasite + word;
                         }
 
                         //Radio Live
