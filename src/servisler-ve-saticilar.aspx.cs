@@ -135,7 +135,7 @@ namespace LorveRia
                     string Metin = Request.QueryString["marka"].ToString();
                     int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
-                    string[] BolunenUzunluk = Metin.Split('/');
+                    string[] FiltreDegerleri = Metin.Split('/');
 
                     bool IlkKosul = false;
                     bool TekDeger = false;
@@ -160,7 +160,7 @@ namespace LorveRia
                         TekDeger = true;
                     }
 
-                    foreach (string data in BolunenUzunluk)
+                    foreach (string data in FiltreDegerleri)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -208,7 +208,7 @@ namespace LorveRia
                     string Metin = Request.QueryString["tip"].ToString();
                     int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
-                    string[] BolunenUzunluk = Metin.Split('/');
+                    string[] FiltreDegerleri = Metin.Split('/');
 
                     bool IlkKosul = false;
                     bool TekDeger = false;
@@ -233,7 +233,7 @@ namespace LorveRia
                         TekDeger = true;
                     }
 
-                    foreach (string data in BolunenUzunluk)
+                    foreach (string data in FiltreDegerleri)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -280,7 +280,7 @@ namespace LorveRia
                     string Metin = Request.QueryString["grup"].ToString();
                     int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
-                    string[] BolunenUzunluk = Metin.Split('/');
+                    string[] FiltreDegerleri = Metin.Split('/');
 
                     bool IlkKosul = false;
                     bool TekDeger = false;
@@ -305,7 +305,7 @@ namespace LorveRia
                         TekDeger = true;
                     }
 
-                    foreach (string data in BolunenUzunluk)
+                    foreach (string data in FiltreDegerleri)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -352,7 +352,7 @@ namespace LorveRia
                     string Metin = Request.QueryString["il"].ToString();
                     int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
-                    string[] BolunenUzunluk = Metin.Split('/');
+                    string[] FiltreDegerleri = Metin.Split('/');
 
                     bool IlkKosul = false;
                     bool TekDeger = false;
@@ -377,7 +377,7 @@ namespace LorveRia
                         TekDeger = true;
                     }
 
-                    foreach (string data in BolunenUzunluk)
+                    foreach (string data in FiltreDegerleri)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -416,7 +416,7 @@ namespace LorveRia
                     string Metin = Request.QueryString["ilceler"].ToString();
                     int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
-                    string[] BolunenUzunluk = Metin.Split('/');
+                    string[] FiltreDegerleri = Metin.Split('/');
 
                     bool IlkKosul = false;
                     bool TekDeger = false;
@@ -442,7 +442,7 @@ namespace LorveRia
                         TekDeger = true;
                     }
 
-                    foreach (string data in BolunenUzunluk)
+                    foreach (string data in FiltreDegerleri)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -481,7 +481,7 @@ namespace LorveRia
                     string Metin = Request.QueryString["arama"].ToString().Replace("%", " ");
                     int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
-                    string[] BolunenUzunluk = Metin.Split('/');
+                    string[] FiltreDegerleri = Metin.Split('/');
 
                     bool IlkKosul = false;
                     bool TekDeger = false;
@@ -506,7 +506,7 @@ namespace LorveRia
                         TekDeger = true;
                     }
 
-                    foreach (string data in BolunenUzunluk)
+                    foreach (string data in FiltreDegerleri)
                     {
                         if (WhereCommandQuery != "")
                         {
