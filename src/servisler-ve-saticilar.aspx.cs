@@ -133,7 +133,7 @@ namespace LorveRia
                 if (!string.IsNullOrEmpty(Request.QueryString["marka"]))
                 {
                     string Metin = Request.QueryString["marka"].ToString();
-                    int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
+                    int DegerSayisi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
                     string[] FiltreDegerleri = Metin.Split('/');
 
@@ -142,7 +142,7 @@ namespace LorveRia
                     bool ParantezKapat = false;
                     markasay.Text = Metin;
                     string ToplamFiltre = Metin + grupsay.Text + tipsay.Text + ilsay.Text;
-                    if (DüzSayi > 1)
+                    if (DegerSayisi > 1)
                     {
                         if (ToplamFiltre.Length > Metin.Length + 1)
                         {
@@ -206,7 +206,7 @@ namespace LorveRia
                 if (!string.IsNullOrEmpty(Request.QueryString["tip"]))
                 {
                     string Metin = Request.QueryString["tip"].ToString();
-                    int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
+                    int DegerSayisi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
                     string[] FiltreDegerleri = Metin.Split('/');
 
@@ -215,7 +215,7 @@ namespace LorveRia
                     bool ParantezKapat = false;
                     tipsay.Text = Metin;
                     string ToplamFiltre = Metin + grupsay.Text + markasay.Text + ilsay.Text;
-                    if (DüzSayi > 1)
+                    if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -278,7 +278,7 @@ namespace LorveRia
                 if (!string.IsNullOrEmpty(Request.QueryString["grup"]))
                 {
                     string Metin = Request.QueryString["grup"].ToString();
-                    int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
+                    int DegerSayisi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
                     string[] FiltreDegerleri = Metin.Split('/');
 
@@ -287,7 +287,7 @@ namespace LorveRia
                     bool ParantezKapat = false;
                     grupsay.Text = Metin;
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text;
-                    if (DüzSayi > 1)
+                    if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -350,7 +350,7 @@ namespace LorveRia
                 if (!string.IsNullOrEmpty(Request.QueryString["il"]))
                 {
                     string Metin = Request.QueryString["il"].ToString();
-                    int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
+                    int DegerSayisi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
                     string[] FiltreDegerleri = Metin.Split('/');
 
@@ -359,7 +359,7 @@ namespace LorveRia
                     bool ParantezKapat = false;
                     ilsay.Text = Metin;
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + grupsay.Text;
-                    if (DüzSayi > 1)
+                    if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
                         {
@@ -414,7 +414,7 @@ namespace LorveRia
                 if (!string.IsNullOrEmpty(Request.QueryString["ilceler"]))
                 {
                     string Metin = Request.QueryString["ilceler"].ToString();
-                    int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
+                    int DegerSayisi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
                     string[] FiltreDegerleri = Metin.Split('/');
 
@@ -423,7 +423,7 @@ namespace LorveRia
                     bool ParantezKapat = false;
                     ilcesay.Text = Metin;
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text + grupsay.Text;
-                    if (DüzSayi > 1)
+                    if (DegerSayisi > 1)
                     {
                         // A one-digit province id is too short for the length check, so test the clause itself.
                         if (WhereCommandQuery != "")
@@ -479,7 +479,7 @@ namespace LorveRia
                 if (!string.IsNullOrEmpty(Request.QueryString["arama"]))
                 {
                     string Metin = Request.QueryString["arama"].ToString().Replace("%", " ");
-                    int DüzSayi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
+                    int DegerSayisi = (Metin.Length - Metin.Replace("/", "").Length) + 1;
 
                     string[] FiltreDegerleri = Metin.Split('/');
 
@@ -488,7 +488,7 @@ namespace LorveRia
                     bool ParantezKapat = false;
                     ilcesay.Text = Metin;
                     string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text + grupsay.Text;
-                    if (DüzSayi > 1)
+                    if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
                         {
