@@ -214,7 +214,6 @@ namespace LorveRia
                     bool TekDeger = false;
                     bool ParantezKapat = false;
                     tipsay.Text = Metin;
-                    string ToplamFiltre = Metin + grupsay.Text + markasay.Text + ilsay.Text;
                     if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
@@ -286,7 +285,6 @@ namespace LorveRia
                     bool TekDeger = false;
                     bool ParantezKapat = false;
                     grupsay.Text = Metin;
-                    string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text;
                     if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
@@ -358,7 +356,6 @@ namespace LorveRia
                     bool TekDeger = false;
                     bool ParantezKapat = false;
                     ilsay.Text = Metin;
-                    string ToplamFiltre = Metin + markasay.Text + tipsay.Text + grupsay.Text;
                     if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
@@ -422,7 +419,6 @@ namespace LorveRia
                     bool TekDeger = false;
                     bool ParantezKapat = false;
                     ilcesay.Text = Metin;
-                    string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text + grupsay.Text;
                     if (DegerSayisi > 1)
                     {
                         // A one-digit province id is too short for the length check, so test the clause itself.
@@ -487,7 +483,6 @@ namespace LorveRia
                     bool TekDeger = false;
                     bool ParantezKapat = false;
                     ilcesay.Text = Metin;
-                    string ToplamFiltre = Metin + markasay.Text + tipsay.Text + ilsay.Text + grupsay.Text;
                     if (DegerSayisi > 1)
                     {
                         if (WhereCommandQuery != "")
