@@ -631,7 +631,7 @@ namespace LorveRia
         protected void MarkaCheck_ServerChange(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = "";
+            string FiltreDegeri = "";
             foreach (RepeaterItem item in MarkaRepet.Items)
             {
                 HtmlInputCheckBox MarkaCheckbox = (HtmlInputCheckBox)item.FindControl("MarkaCheck");
@@ -639,13 +639,13 @@ namespace LorveRia
                 if (MarkaCheckbox.Checked)
                 {
                     string Deneme = MarkaCodeLabel.Text;
-                    if (Ufaklat == "")
+                    if (FiltreDegeri == "")
                     {
-                        Ufaklat = Deneme;
+                        FiltreDegeri = Deneme;
                     }
-                    else if (Ufaklat != "")
+                    else if (FiltreDegeri != "")
                     {
-                        Ufaklat = Ufaklat + "/" + Deneme;
+                        FiltreDegeri = FiltreDegeri + "/" + Deneme;
                     }
 
 
@@ -660,9 +660,9 @@ namespace LorveRia
                 {
                     if (data == "marka")
                     {
-                        if (!string.IsNullOrEmpty(Ufaklat))
+                        if (!string.IsNullOrEmpty(FiltreDegeri))
                         {
-                            BirlestirQuery += "marka=" + Ufaklat;
+                            BirlestirQuery += "marka=" + FiltreDegeri;
 
                         }
                     }
@@ -673,9 +673,9 @@ namespace LorveRia
                 }
                 else if (data == "marka")
                 {
-                    if (!string.IsNullOrEmpty(Ufaklat))
+                    if (!string.IsNullOrEmpty(FiltreDegeri))
                     {
-                        BirlestirQuery += "marka=" + Ufaklat + "&";
+                        BirlestirQuery += "marka=" + FiltreDegeri + "&";
                     }
                 }
                 else
@@ -690,14 +690,14 @@ namespace LorveRia
             {
                 if(Request.QueryString["marka"] == null)
                 {
-                    BirlestirQuery += "&" + "marka=" + Ufaklat;
+                    BirlestirQuery += "&" + "marka=" + FiltreDegeri;
                 }
             }
             else
             {
                 if(Request.QueryString["marka"] == null)
                 {
-                    BirlestirQuery += "marka=" + Ufaklat;
+                    BirlestirQuery += "marka=" + FiltreDegeri;
 
                 }
             }
@@ -708,7 +708,7 @@ namespace LorveRia
         protected void TipCheck_ServerChange(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = "";
+            string FiltreDegeri = "";
             foreach (RepeaterItem item in TipRepet.Items)
             {
                 HtmlInputCheckBox TipCheckbox = (HtmlInputCheckBox)item.FindControl("TipCheck");
@@ -716,13 +716,13 @@ namespace LorveRia
                 if (TipCheckbox.Checked)
                 {
                     string Deneme = TipCodeLabel.Text;
-                    if (Ufaklat == "")
+                    if (FiltreDegeri == "")
                     {
-                        Ufaklat = Deneme;
+                        FiltreDegeri = Deneme;
                     }
                     else
                     {
-                        Ufaklat = Ufaklat + "/" + Deneme;
+                        FiltreDegeri = FiltreDegeri + "/" + Deneme;
                     }
                 }
             }
@@ -734,9 +734,9 @@ namespace LorveRia
                 {
                     if (data == "tip")
                     {
-                        if (!string.IsNullOrEmpty(Ufaklat))
+                        if (!string.IsNullOrEmpty(FiltreDegeri))
                         {
-                            BirlestirQuery += "tip=" + Ufaklat;
+                            BirlestirQuery += "tip=" + FiltreDegeri;
                         }
                     }
                     else
@@ -746,9 +746,9 @@ namespace LorveRia
                 }
                 else if (data == "tip")
                 {
-                    if (!string.IsNullOrEmpty(Ufaklat))
+                    if (!string.IsNullOrEmpty(FiltreDegeri))
                     {
-                        BirlestirQuery += "tip=" + Ufaklat + "&";
+                        BirlestirQuery += "tip=" + FiltreDegeri + "&";
                     }
                 }
                 else
@@ -760,14 +760,14 @@ namespace LorveRia
             {
                 if (Request.QueryString["tip"] == null)
                 {
-                    BirlestirQuery += "&" + "tip=" + Ufaklat;
+                    BirlestirQuery += "&" + "tip=" + FiltreDegeri;
                 }
             }
             else
             {
                 if (Request.QueryString["tip"] == null)
                 {
-                    BirlestirQuery += "tip=" + Ufaklat;
+                    BirlestirQuery += "tip=" + FiltreDegeri;
                 }
             }
 
@@ -777,7 +777,7 @@ namespace LorveRia
         protected void GrupCheck_ServerChange(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = "";
+            string FiltreDegeri = "";
             foreach (RepeaterItem item in GrupRepet.Items)
             {
                 HtmlInputCheckBox GrupCheckbox = (HtmlInputCheckBox)item.FindControl("GrupCheck");
@@ -785,13 +785,13 @@ namespace LorveRia
                 if (GrupCheckbox.Checked)
                 {
                     string Deneme = GrupCodeLabel.Text;
-                    if (Ufaklat == "")
+                    if (FiltreDegeri == "")
                     {
-                        Ufaklat = Deneme;
+                        FiltreDegeri = Deneme;
                     }
                     else
                     {
-                        Ufaklat = Ufaklat + "/" + Deneme;
+                        FiltreDegeri = FiltreDegeri + "/" + Deneme;
                     }
                 }
             }
@@ -803,9 +803,9 @@ namespace LorveRia
                 {
                     if (data == "grup")
                     {
-                        if (!string.IsNullOrEmpty(Ufaklat))
+                        if (!string.IsNullOrEmpty(FiltreDegeri))
                         {
-                            BirlestirQuery += "grup=" + Ufaklat;
+                            BirlestirQuery += "grup=" + FiltreDegeri;
                         }
                     }
                     else
@@ -815,9 +815,9 @@ namespace LorveRia
                 }
                 else if (data == "grup")
                 {
-                    if (!string.IsNullOrEmpty(Ufaklat))
+                    if (!string.IsNullOrEmpty(FiltreDegeri))
                     {
-                        BirlestirQuery += "grup=" + Ufaklat + "&";
+                        BirlestirQuery += "grup=" + FiltreDegeri + "&";
                     }
                 }
                 else
@@ -829,14 +829,14 @@ namespace LorveRia
             {
                 if (Request.QueryString["grup"] == null)
                 {
-                    BirlestirQuery += "&" + "grup=" + Ufaklat;
+                    BirlestirQuery += "&" + "grup=" + FiltreDegeri;
                 }
             }
             else
             {
                 if (Request.QueryString["grup"] == null)
                 {
-                    BirlestirQuery += "grup=" + Ufaklat;
+                    BirlestirQuery += "grup=" + FiltreDegeri;
                 }
             }
 
@@ -846,10 +846,10 @@ namespace LorveRia
         protected void IlSec_SelectedIndexChanged(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = "";
+            string FiltreDegeri = "";
             if (IlSec.SelectedItem.Selected)
             {
-                Ufaklat = IlSec.SelectedItem.Value;
+                FiltreDegeri = IlSec.SelectedItem.Value;
             }
 
             foreach (string data in Request.QueryString.AllKeys)
@@ -859,9 +859,9 @@ namespace LorveRia
                 {
                     if (data == "il")
                     {
-                        if (!string.IsNullOrEmpty(Ufaklat))
+                        if (!string.IsNullOrEmpty(FiltreDegeri))
                         {
-                            BirlestirQuery += "il=" + Ufaklat;
+                            BirlestirQuery += "il=" + FiltreDegeri;
                         }
                     }
                     else
@@ -871,9 +871,9 @@ namespace LorveRia
                 }
                 else if (data == "il")
                 {
-                    if (!string.IsNullOrEmpty(Ufaklat))
+                    if (!string.IsNullOrEmpty(FiltreDegeri))
                     {
-                        BirlestirQuery += "il=" + Ufaklat + "&";
+                        BirlestirQuery += "il=" + FiltreDegeri + "&";
                     }
                 }
                 else
@@ -885,14 +885,14 @@ namespace LorveRia
             {
                 if (Request.QueryString["il"] == null)
                 {
-                    BirlestirQuery += "&" + "il=" + Ufaklat;
+                    BirlestirQuery += "&" + "il=" + FiltreDegeri;
                 }
             }
             else
             {
                 if (Request.QueryString["il"] == null)
                 {
-                    BirlestirQuery += "il=" + Ufaklat;
+                    BirlestirQuery += "il=" + FiltreDegeri;
                 }
             }
 
@@ -927,10 +927,10 @@ namespace LorveRia
         protected void IlceSec_SelectedIndexChanged(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = "";
+            string FiltreDegeri = "";
             if (IlceSec.SelectedItem.Selected)
             {
-                Ufaklat = IlceSec.SelectedItem.Value;
+                FiltreDegeri = IlceSec.SelectedItem.Value;
             }
 
             foreach (string data in Request.QueryString.AllKeys)
@@ -940,9 +940,9 @@ namespace LorveRia
                 {
                     if (data == "ilceler")
                     {
-                        if (!string.IsNullOrEmpty(Ufaklat))
+                        if (!string.IsNullOrEmpty(FiltreDegeri))
                         {
-                            BirlestirQuery += "ilceler=" + Ufaklat;
+                            BirlestirQuery += "ilceler=" + FiltreDegeri;
                         }
                     }
                     else
@@ -952,9 +952,9 @@ namespace LorveRia
                 }
                 else if (data == "ilceler")
                 {
-                    if (!string.IsNullOrEmpty(Ufaklat))
+                    if (!string.IsNullOrEmpty(FiltreDegeri))
                     {
-                        BirlestirQuery += "ilceler=" + Ufaklat + "&";
+                        BirlestirQuery += "ilceler=" + FiltreDegeri + "&";
                     }
                 }
                 else
@@ -966,14 +966,14 @@ namespace LorveRia
             {
                 if (Request.QueryString["ilceler"] == null)
                 {
-                    BirlestirQuery += "&" + "ilceler=" + Ufaklat;
+                    BirlestirQuery += "&" + "ilceler=" + FiltreDegeri;
                 }
             }
             else
             {
                 if (Request.QueryString["ilce"] == null)
                 {
-                    BirlestirQuery += "ilce=" + Ufaklat;
+                    BirlestirQuery += "ilce=" + FiltreDegeri;
                 }
             }
 
@@ -988,7 +988,7 @@ namespace LorveRia
         protected void SerSatSearch_TextChanged(object sender, EventArgs e)
         {
             string BirlestirQuery = "";
-            string Ufaklat = HttpUtility.UrlEncode(SerSatSearch.Text);
+            string FiltreDegeri = HttpUtility.UrlEncode(SerSatSearch.Text);
 
             foreach (string data in Request.QueryString.AllKeys)
             {
@@ -997,9 +997,9 @@ namespace LorveRia
                 {
                     if (data == "arama")
                     {
-                        if (!string.IsNullOrEmpty(Ufaklat))
+                        if (!string.IsNullOrEmpty(FiltreDegeri))
                         {
-                            BirlestirQuery += "arama=" + Ufaklat;
+                            BirlestirQuery += "arama=" + FiltreDegeri;
                         }
                     }
                     else
@@ -1009,9 +1009,9 @@ namespace LorveRia
                 }
                 else if (data == "arama")
                 {
-                    if (!string.IsNullOrEmpty(Ufaklat))
+                    if (!string.IsNullOrEmpty(FiltreDegeri))
                     {
-                        BirlestirQuery += "arama=" + Ufaklat + "&";
+                        BirlestirQuery += "arama=" + FiltreDegeri + "&";
                     }
                 }
                 else
@@ -1023,14 +1023,14 @@ namespace LorveRia
             {
                 if (Request.QueryString["arama"] == null)
                 {
-                    BirlestirQuery += "&" + "arama=" + Ufaklat;
+                    BirlestirQuery += "&" + "arama=" + FiltreDegeri;
                 }
             }
             else
             {
                 if (Request.QueryString["arama"] == null)
                 {
-                    BirlestirQuery += "arama=" + Ufaklat;
+                    BirlestirQuery += "arama=" + FiltreDegeri;
                 }
             }
 
