@@ -638,14 +638,14 @@ namespace LorveRia
                 Label MarkaCodeLabel = (Label)item.FindControl("MarkaKodu");
                 if (MarkaCheckbox.Checked)
                 {
-                    string Deneme = MarkaCodeLabel.Text;
+                    string SecilenKod = MarkaCodeLabel.Text;
                     if (FiltreDegeri == "")
                     {
-                        FiltreDegeri = Deneme;
+                        FiltreDegeri = SecilenKod;
                     }
                     else if (FiltreDegeri != "")
                     {
-                        FiltreDegeri = FiltreDegeri + "/" + Deneme;
+                        FiltreDegeri = FiltreDegeri + "/" + SecilenKod;
                     }
 
 
@@ -715,14 +715,14 @@ namespace LorveRia
                 Label TipCodeLabel = (Label)item.FindControl("TipKodu");
                 if (TipCheckbox.Checked)
                 {
-                    string Deneme = TipCodeLabel.Text;
+                    string SecilenKod = TipCodeLabel.Text;
                     if (FiltreDegeri == "")
                     {
-                        FiltreDegeri = Deneme;
+                        FiltreDegeri = SecilenKod;
                     }
                     else
                     {
-                        FiltreDegeri = FiltreDegeri + "/" + Deneme;
+                        FiltreDegeri = FiltreDegeri + "/" + SecilenKod;
                     }
                 }
             }
@@ -784,14 +784,14 @@ namespace LorveRia
                 Label GrupCodeLabel = (Label)item.FindControl("GrupKodu");
                 if (GrupCheckbox.Checked)
                 {
-                    string Deneme = GrupCodeLabel.Text;
+                    string SecilenKod = GrupCodeLabel.Text;
                     if (FiltreDegeri == "")
                     {
-                        FiltreDegeri = Deneme;
+                        FiltreDegeri = SecilenKod;
                     }
                     else
                     {
-                        FiltreDegeri = FiltreDegeri + "/" + Deneme;
+                        FiltreDegeri = FiltreDegeri + "/" + SecilenKod;
                     }
                 }
             }
