@@ -332,12 +332,7 @@ namespace LorveRia
 
         protected void ServisBasvur_ServerClick(object sender, EventArgs e)
         {
-            string BaglantiCumlesi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
-            SqlConnection baglan = new SqlConnection(BaglantiCumlesi);
-            long unixTimestamp1 = DateTime.Now.Ticks / 10 % 1000000000;
-            string firmaid = string.Format("{0:d9}", unixTimestamp1);
             string imagepath01 = Guid.NewGuid().ToString();
-            string gercekyol1 = "";
 
             if (SersatBelge.HasFile)
             {
@@ -349,7 +344,6 @@ namespace LorveRia
                         if (SersatBelge.HasFile)
                         {
                             SersatBelge.SaveAs(Server.MapPath("img/formbelge/") + imagepath01 + extension);
-                            gercekyol1 = "img/formbelge/" + imagepath01 + extension;
                         }
                         MailMessage Mail = new MailMessage();
                         Mail.IsBodyHtml = true;
