@@ -295,8 +295,8 @@ namespace LorveRia
 
             string BaglantiCumlesi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglan = new SqlConnection(BaglantiCumlesi);
-            long unixTimestamp = DateTime.Now.Ticks / 10 % 1000000000;
-            string firmaid = string.Format("{0:d9}", unixTimestamp);
+            long kodSayisi = DateTime.Now.Ticks / 10 % 1000000000;
+            string firmaid = string.Format("{0:d9}", kodSayisi);
 
             string UlaşmaŞekli1 = "";
             if (IletisimMailUlas.Checked)
