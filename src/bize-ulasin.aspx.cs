@@ -296,7 +296,7 @@ namespace LorveRia
             string BaglantiCumlesi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglan = new SqlConnection(BaglantiCumlesi);
             long kodSayisi = DateTime.Now.Ticks / 10 % 1000000000;
-            string firmaid = string.Format("{0:d9}", kodSayisi);
+            string iletisimKodu = string.Format("{0:d9}", kodSayisi);
 
             string UlaşmaŞekli1 = "";
             if (IletisimMailUlas.Checked)
@@ -319,12 +319,12 @@ namespace LorveRia
                 komut.Parameters.AddWithValue("@iletisim_formu_tel", IletisimTel.Text);
                 komut.Parameters.AddWithValue("@iletisim_formu_mesaj", IletisimMesaj.InnerText);
                 komut.Parameters.AddWithValue("@iletisim_formu_ulasim", UlaşmaŞekli1);
-                komut.Parameters.AddWithValue("@iletisim_formu_kodu", firmaid);
+                komut.Parameters.AddWithValue("@iletisim_formu_kodu", iletisimKodu);
                 komut.ExecuteNonQuery();
                 baglan.Close();
 
 
-                Response.Redirect("mail/mail.aspx?iletisimkodu=" + firmaid + "");
+                Response.Redirect("mail/mail.aspx?iletisimkodu=" + iletisimKodu + "");
 
 
             }
