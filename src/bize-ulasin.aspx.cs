@@ -332,7 +332,7 @@ namespace LorveRia
 
         protected void ServisBasvur_ServerClick(object sender, EventArgs e)
         {
-            string imagepath01 = Guid.NewGuid().ToString();
+            string belgeAdi = Guid.NewGuid().ToString();
 
             if (SersatBelge.HasFile)
             {
@@ -343,7 +343,7 @@ namespace LorveRia
                     {
                         if (SersatBelge.HasFile)
                         {
-                            SersatBelge.SaveAs(Server.MapPath("img/formbelge/") + imagepath01 + extension);
+                            SersatBelge.SaveAs(Server.MapPath("img/formbelge/") + belgeAdi + extension);
                         }
                         MailMessage Mail = new MailMessage();
                         Mail.IsBodyHtml = true;
