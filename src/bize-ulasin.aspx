@@ -27,7 +27,7 @@
         </asp:Repeater>
     </div>
 
-    <div id="IletisiFormu" runat="server" visible="false">
+    <div id="IletisimFormu" runat="server" visible="false">
         <h1>İletişim Formu</h1>
         <asp:DropDownList ID="IletisimKonu" runat="server" AutoPostBack="true" OnSelectedIndexChanged="IletisimKonu_SelectedIndexChanged">
             <asp:ListItem Value="1">Yardım İsteme</asp:ListItem>

@@ -159,7 +159,7 @@ namespace LorveRia
              }  //Iletisim
             if (Request.FilePath == "/iletisim-formu")
             {
-                IletisiFormu.Visible = true;//ıd sini html taginne kullanmama gerek kalmıyor
+                IletisimFormu.Visible = true;//ıd sini html taginne kullanmama gerek kalmıyor
                 IletisimFormSection.Attributes.Add("class", "nav-item active");
                 iletisimformatt.Style.Add("font-weight", "600");
                 if (!IsPostBack)

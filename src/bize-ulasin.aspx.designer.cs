@@ -14,7 +14,7 @@ namespace LorveRia
         protected global::System.Web.UI.WebControls.Label Uyari;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl Iletisim;
         protected global::System.Web.UI.WebControls.Repeater IletisimFirmalar;
-        protected global::System.Web.UI.HtmlControls.HtmlGenericControl IletisiFormu;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl IletisimFormu;
         protected global::System.Web.UI.WebControls.DropDownList IletisimKonu;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl diger;
         protected global::System.Web.UI.WebControls.TextBox Diğerkonu;
