@@ -245,11 +245,11 @@ namespace LorveRia
                     BelgeIcerik.Visible = true;
                     BelgeListesi.Visible = false;
                     baglan.Open();
-                    SqlCommand sanf = new SqlCommand("Select * from belge_tablosu where belge_id=@belge_id",baglan);
-                    sanf.Parameters.AddWithValue("@belge_id", Request.QueryString["belge_id"]);
+                    SqlCommand belgeGetir = new SqlCommand("Select * from belge_tablosu where belge_id=@belge_id",baglan);
+                    belgeGetir.Parameters.AddWithValue("@belge_id", Request.QueryString["belge_id"]);
                     try
                     {
-                        SqlDataReader dr7 = sanf.ExecuteReader();
+                        SqlDataReader dr7 = belgeGetir.ExecuteReader();
                         BelgeDetay.DataSource = dr7;
                         BelgeDetay.DataBind();
 
