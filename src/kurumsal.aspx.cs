@@ -304,13 +304,13 @@ namespace LorveRia
                     ReferansIcerik.Visible = true;
                     RefransListe.Visible = false;
                     baglan.Open();
-                    SqlCommand barbouk = new SqlCommand("Select * from referans_tablosu where referans_id=@referans_id",baglan);
+                    SqlCommand referansGetir = new SqlCommand("Select * from referans_tablosu where referans_id=@referans_id",baglan);
                     // The raw query string value goes in as a string parameter. Conversion errors
                     // and missing ids both end in an empty detail panel.
-                    barbouk.Parameters.AddWithValue("@referans_id", Request.QueryString["referans_id"]);
+                    referansGetir.Parameters.AddWithValue("@referans_id", Request.QueryString["referans_id"]);
                     try
                     {
-                        SqlDataReader dr9 = barbouk.ExecuteReader();
+                        SqlDataReader dr9 = referansGetir.ExecuteReader();
                         ReferansIcerikler.DataSource = dr9;
                         ReferansIcerikler.DataBind();
 
