@@ -58,12 +58,6 @@ namespace LorveRia
             // SSS DİĞER TÜM SAYFALARDAN İLK AÇILIYORSA Belirlenen Sssye YÖNLENDİRİYOR
             if (Request.FilePath == "/destek.aspx" || Request.FilePath == "/destek")
             {
-                // The first menu item's labels are read only when MenuRepet bound rows.
-                if (MenuRepet.Items.Count > 0)
-                {
-                    Label MenuKodu = (Label)MenuRepet.Items[0].FindControl("MenuKodu");
-                    Label MenuLink = (Label)MenuRepet.Items[0].FindControl("MenuLink");
-                }
                 Response.Redirect("sss");
             }
             // url ile gelen menu kodu varsa o menunun icerikleri listeleniyor
