@@ -103,34 +103,34 @@ namespace LorveRia.panel
                 foreach (RepeaterItem item in UrunListesi.Items)
                 {
 
-                    Label MarkaDurumu = (Label)item.FindControl("UrurnDurumu");
-                    Label MarkaId = (Label)item.FindControl("UrunId");
+                    Label UrununDurumu = (Label)item.FindControl("UrurnDurumu");
+                    Label UrununId = (Label)item.FindControl("UrunId");
                     Label aktif = (Label)item.FindControl("aktif");
                     Label pasif = (Label)item.FindControl("pasif");
-                    Label MarkaSilme = (Label)item.FindControl("UrunSilme");
-                    HtmlControl Markadiv = (HtmlControl)item.FindControl("TableKontrol");
+                    Label UrunSilme = (Label)item.FindControl("UrunSilme");
+                    HtmlControl Urundiv = (HtmlControl)item.FindControl("TableKontrol");
 
 
 
 
                     baglan.Open();
                     SqlCommand komut = new SqlCommand("Select * From  urunler_tablosu Where urun_id=@urun_id", baglan);
-                    komut.Parameters.Add("@urun_id", System.Data.SqlDbType.VarChar).Value = MarkaId.Text;
+                    komut.Parameters.Add("@urun_id", System.Data.SqlDbType.VarChar).Value = UrununId.Text;
                     SqlDataReader dr = komut.ExecuteReader();
                     if (dr.Read())
                     {
                         if (dr["urun_aktif"].ToString() == "1")
                         {
-                            MarkaDurumu.Text = "Aktif";
+                            UrununDurumu.Text = "Aktif";
                             pasif.Visible = true;
-                            Markadiv.Style.Add("opacity", "1");
+                            Urundiv.Style.Add("opacity", "1");
                         }
                         else
                         {
-                            MarkaDurumu.Text = "Pasif";
+                            UrununDurumu.Text = "Pasif";
                             aktif.Visible = true;
-                            Markadiv.Style.Add("opacity", "0.5");
-                            MarkaSilme.Visible = false;
+                            Urundiv.Style.Add("opacity", "0.5");
+                            UrunSilme.Visible = false;
                         }
 
                         dr.Close();
