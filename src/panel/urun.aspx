@@ -21,7 +21,7 @@
                     <asp:Label ID="UrunId" runat="server" Text='<%# Eval("urun_id") %>'></asp:Label>
                     <img src='<%# Eval("urun_resim") %>' alt="" height="45" />
                     <%# Eval("urun_adi") %> | <%# Eval("urun_marka_adi") %> | <%# Eval("urun_grup_adi") %> | <%# Eval("urun_fiyati") %>
-                    <asp:Label ID="UrurnDurumu" runat="server"></asp:Label>
+                    <asp:Label ID="UrunDurumu" runat="server"></asp:Label>
                     <a href='/panel/urun-ekle?urun_id=<%# Eval("urun_id") %>'>Düzenle</a>
                     <asp:Label ID="pasif" runat="server" Visible="false"><a href='/panel/urun?pasif=tamam&amp;urun_id=<%# Eval("urun_id") %>'>Pasif Yap</a></asp:Label>
                     <asp:Label ID="aktif" runat="server" Visible="false"><a href='/panel/urun?aktif=tamam&amp;urun_id=<%# Eval("urun_id") %>'>Aktif Yap</a></asp:Label>

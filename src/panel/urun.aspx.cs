@@ -103,7 +103,7 @@ namespace LorveRia.panel
                 foreach (RepeaterItem item in UrunListesi.Items)
                 {
 
-                    Label UrununDurumu = (Label)item.FindControl("UrurnDurumu");
+                    Label UrununDurumu = (Label)item.FindControl("UrunDurumu");
                     Label UrununId = (Label)item.FindControl("UrunId");
                     Label aktif = (Label)item.FindControl("aktif");
                     Label pasif = (Label)item.FindControl("pasif");
