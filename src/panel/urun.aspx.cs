@@ -1850,7 +1850,6 @@ namespace LorveRia.panel
        
 
 
-            string resim_kodu = "";
 
 
 
@@ -1875,7 +1874,6 @@ namespace LorveRia.panel
                 {
 
                     Urunresmi = dr["urun_resim"].ToString();
-                    resim_kodu = dr["urun_slide_kodu"].ToString();
 
                 }
                 baglan.Close();
