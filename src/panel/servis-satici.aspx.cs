@@ -133,10 +133,10 @@ namespace LorveRia.panel
                     string sersat_id = Request.QueryString["sersat_sil"];
                     //Silme İşlemini yapan SQL Komutu Yazılıyor ..
 
-                    SqlCommand silinecek_Meslek_Adi = new SqlCommand("DELETE FROM sersat_tablosu WHERE sersat_id=@sersat_id ", baglanti);
-                    silinecek_Meslek_Adi.Parameters.AddWithValue("@sersat_id", sersat_id);
+                    SqlCommand silinec = new SqlCommand("DELETE FROM sersat_tablosu WHERE sersat_id=@sersat_id ", baglanti);
+                    silinec.Parameters.AddWithValue("@sersat_id", sersat_id);
                     baglanti.Open();
-                    silinecek_Meslek_Adi.ExecuteNonQuery();
+                    silinec.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("servis-ve-satici?islem=tamam&silme=tamam");
                 }
