@@ -746,12 +746,12 @@ namespace LorveRia.panel
                 // Pasif Etme Sayfası (Query) Aracılığıyla
                 if (Request.QueryString["pasif"] == "tamam")
                 {
-                    string MARKA_ID = Request.QueryString["grup_id"];
+                    string GRUP_ID = Request.QueryString["grup_id"];
 
                     baglanti.Open();
                     SqlCommand pasifEt = new SqlCommand("UPDATE sersat_grup_tablosu SET sersat_grup_durum=@sersat_grup_durum Where sersat_grup_id=@sersat_grup_id", baglanti);
                     pasifEt.Parameters.AddWithValue("@sersat_grup_durum", 0);
-                    pasifEt.Parameters.AddWithValue("@sersat_grup_id", MARKA_ID);
+                    pasifEt.Parameters.AddWithValue("@sersat_grup_id", GRUP_ID);
                     pasifEt.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("servis-satici-grup-ekle?islem=tamam&grup=pasif");
@@ -760,12 +760,12 @@ namespace LorveRia.panel
                 // Aktif Etme Sayfası (Query) Aracılığıyla
                 if (Request.QueryString["aktif"] == "tamam")
                 {
-                    string MARKA_ID = Request.QueryString["grup_id"];
+                    string GRUP_ID = Request.QueryString["grup_id"];
 
                     baglanti.Open();
                     SqlCommand aktifEt = new SqlCommand("UPDATE sersat_grup_tablosu SET sersat_grup_durum=@sersat_grup_durum Where sersat_grup_id=@sersat_grup_id", baglanti);
                     aktifEt.Parameters.AddWithValue("@sersat_grup_durum", 1);
-                    aktifEt.Parameters.AddWithValue("@sersat_grup_id", MARKA_ID);
+                    aktifEt.Parameters.AddWithValue("@sersat_grup_id", GRUP_ID);
                     aktifEt.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("servis-satici-grup-ekle?islem=tamam&grup=aktif");
@@ -1020,14 +1020,14 @@ namespace LorveRia.panel
 
         protected void GrupGuncelle_ServerClick(object sender, EventArgs e)
         {
-            string marka_id = Request.QueryString["grup_edit"];
+            string grup_id = Request.QueryString["grup_edit"];
             string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString; ;
             SqlConnection baglanti = new SqlConnection(connectionString);
 
             baglanti.Open();
             SqlCommand guncelle = new SqlCommand("UPDATE sersat_grup_tablosu SET sersat_grup_adi=@sersat_grup_adi Where sersat_grup_id=@sersat_grup_id", baglanti);
             guncelle.Parameters.AddWithValue("@sersat_grup_adi", GrupAdi.Text);
-            guncelle.Parameters.AddWithValue("@sersat_grup_id", marka_id);
+            guncelle.Parameters.AddWithValue("@sersat_grup_id", grup_id);
             guncelle.ExecuteNonQuery();
             baglanti.Close();
             Response.Redirect("servis-satici-grup-ekle?islem=tamam&grup=guncellendi");
