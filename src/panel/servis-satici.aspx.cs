@@ -362,7 +362,7 @@ namespace LorveRia.panel
                 {
                     System.Web.UI.WebControls.Label Aktif = (System.Web.UI.WebControls.Label)item.FindControl("aktif");
                     System.Web.UI.WebControls.Label Pasif = (System.Web.UI.WebControls.Label)item.FindControl("pasif");
-                    System.Web.UI.WebControls.Label Tam_Metin = (System.Web.UI.WebControls.Label)item.FindControl("TipDurumu");
+                    System.Web.UI.WebControls.Label TipDurumu = (System.Web.UI.WebControls.Label)item.FindControl("TipDurumu");
                     System.Web.UI.WebControls.Label Tar_Id = (System.Web.UI.WebControls.Label)item.FindControl("TipId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("TipListesi");
                     System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("TipSilme");
@@ -374,13 +374,13 @@ namespace LorveRia.panel
                     {
                         if (tm["sersat_tip_durum"].ToString() == "1")
                         {
-                            Tam_Metin.Text = "Aktif";
+                            TipDurumu.Text = "Aktif";
                             Pasif.Visible = true;
                             TableKontrol.Style.Add("opacity", "1");
                         }
                         else
                         {
-                            Tam_Metin.Text = "Pasif";
+                            TipDurumu.Text = "Pasif";
                             Aktif.Visible = true;
                             TableKontrol.Style.Add("opacity", "0.5");
                             Bak_Sil.Visible = false;
@@ -511,7 +511,7 @@ namespace LorveRia.panel
                 {
                     System.Web.UI.WebControls.Label Aktif = (System.Web.UI.WebControls.Label)item.FindControl("aktif");
                     System.Web.UI.WebControls.Label Pasif = (System.Web.UI.WebControls.Label)item.FindControl("pasif");
-                    System.Web.UI.WebControls.Label Tam_Metin = (System.Web.UI.WebControls.Label)item.FindControl("MarkaDurumu");
+                    System.Web.UI.WebControls.Label MarkaDurumu = (System.Web.UI.WebControls.Label)item.FindControl("MarkaDurumu");
                     System.Web.UI.WebControls.Label Tar_Id = (System.Web.UI.WebControls.Label)item.FindControl("MarkaId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("MarkaListesi");
                     System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("MarkaSilme");
@@ -523,13 +523,13 @@ namespace LorveRia.panel
                     {
                         if (tm["sersat_marka_durumu"].ToString() == "1")
                         {
-                            Tam_Metin.Text = "Aktif";
+                            MarkaDurumu.Text = "Aktif";
                             Pasif.Visible = true;
                             TableKontrol.Style.Add("opacity", "1");
                         }
                         else
                         {
-                            Tam_Metin.Text = "Pasif";
+                            MarkaDurumu.Text = "Pasif";
                             Aktif.Visible = true;
                             TableKontrol.Style.Add("opacity", "0.5");
                             Bak_Sil.Visible = false;
@@ -658,7 +658,7 @@ namespace LorveRia.panel
                 {
                     System.Web.UI.WebControls.Label Aktif = (System.Web.UI.WebControls.Label)item.FindControl("aktif");
                     System.Web.UI.WebControls.Label Pasif = (System.Web.UI.WebControls.Label)item.FindControl("pasif");
-                    System.Web.UI.WebControls.Label Tam_Metin = (System.Web.UI.WebControls.Label)item.FindControl("GrupDurumu");
+                    System.Web.UI.WebControls.Label GrupDurumu = (System.Web.UI.WebControls.Label)item.FindControl("GrupDurumu");
                     System.Web.UI.WebControls.Label Tar_Id = (System.Web.UI.WebControls.Label)item.FindControl("GrupId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("GrupListesi");
                     System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("GrupSilme");
@@ -670,13 +670,13 @@ namespace LorveRia.panel
                     {
                         if (tm["sersat_grup_durum"].ToString() == "1")
                         {
-                            Tam_Metin.Text = "Aktif";
+                            GrupDurumu.Text = "Aktif";
                             Pasif.Visible = true;
                             TableKontrol.Style.Add("opacity", "1");
                         }
                         else
                         {
-                            Tam_Metin.Text = "Pasif";
+                            GrupDurumu.Text = "Pasif";
                             Aktif.Visible = true;
                             TableKontrol.Style.Add("opacity", "0.5");
                             Bak_Sil.Visible = false;
