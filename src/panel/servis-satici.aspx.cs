@@ -363,12 +363,12 @@ namespace LorveRia.panel
                     System.Web.UI.WebControls.Label Aktif = (System.Web.UI.WebControls.Label)item.FindControl("aktif");
                     System.Web.UI.WebControls.Label Pasif = (System.Web.UI.WebControls.Label)item.FindControl("pasif");
                     System.Web.UI.WebControls.Label TipDurumu = (System.Web.UI.WebControls.Label)item.FindControl("TipDurumu");
-                    System.Web.UI.WebControls.Label Tar_Id = (System.Web.UI.WebControls.Label)item.FindControl("TipId");
+                    System.Web.UI.WebControls.Label TipId = (System.Web.UI.WebControls.Label)item.FindControl("TipId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("TipListesi");
                     System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("TipSilme");
                     baglanti.Open();
                     SqlCommand tmGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
-                    tmGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = Tar_Id.Text;
+                    tmGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = TipId.Text;
                     SqlDataReader tm = tmGetir.ExecuteReader();
                     if (tm.Read())
                     {
@@ -512,12 +512,12 @@ namespace LorveRia.panel
                     System.Web.UI.WebControls.Label Aktif = (System.Web.UI.WebControls.Label)item.FindControl("aktif");
                     System.Web.UI.WebControls.Label Pasif = (System.Web.UI.WebControls.Label)item.FindControl("pasif");
                     System.Web.UI.WebControls.Label MarkaDurumu = (System.Web.UI.WebControls.Label)item.FindControl("MarkaDurumu");
-                    System.Web.UI.WebControls.Label Tar_Id = (System.Web.UI.WebControls.Label)item.FindControl("MarkaId");
+                    System.Web.UI.WebControls.Label MarkaId = (System.Web.UI.WebControls.Label)item.FindControl("MarkaId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("MarkaListesi");
                     System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("MarkaSilme");
                     baglanti.Open();
                     SqlCommand tmGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
-                    tmGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = Tar_Id.Text;
+                    tmGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = MarkaId.Text;
                     SqlDataReader tm = tmGetir.ExecuteReader();
                     if (tm.Read())
                     {
@@ -659,12 +659,12 @@ namespace LorveRia.panel
                     System.Web.UI.WebControls.Label Aktif = (System.Web.UI.WebControls.Label)item.FindControl("aktif");
                     System.Web.UI.WebControls.Label Pasif = (System.Web.UI.WebControls.Label)item.FindControl("pasif");
                     System.Web.UI.WebControls.Label GrupDurumu = (System.Web.UI.WebControls.Label)item.FindControl("GrupDurumu");
-                    System.Web.UI.WebControls.Label Tar_Id = (System.Web.UI.WebControls.Label)item.FindControl("GrupId");
+                    System.Web.UI.WebControls.Label GrupId = (System.Web.UI.WebControls.Label)item.FindControl("GrupId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("GrupListesi");
                     System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("GrupSilme");
                     baglanti.Open();
                     SqlCommand tmGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
-                    tmGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = Tar_Id.Text;
+                    tmGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = GrupId.Text;
                     SqlDataReader tm = tmGetir.ExecuteReader();
                     if (tm.Read())
                     {
