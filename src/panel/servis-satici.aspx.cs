@@ -365,7 +365,7 @@ namespace LorveRia.panel
                     System.Web.UI.WebControls.Label TipDurumu = (System.Web.UI.WebControls.Label)item.FindControl("TipDurumu");
                     System.Web.UI.WebControls.Label TipId = (System.Web.UI.WebControls.Label)item.FindControl("TipId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("TipListesi");
-                    System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("TipSilme");
+                    System.Web.UI.WebControls.Label TipSilme = (System.Web.UI.WebControls.Label)item.FindControl("TipSilme");
                     baglanti.Open();
                     SqlCommand tmGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
                     tmGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = TipId.Text;
@@ -383,7 +383,7 @@ namespace LorveRia.panel
                             TipDurumu.Text = "Pasif";
                             Aktif.Visible = true;
                             TableKontrol.Style.Add("opacity", "0.5");
-                            Bak_Sil.Visible = false;
+                            TipSilme.Visible = false;
                         }
                         tm.Close();
                     }
@@ -514,7 +514,7 @@ namespace LorveRia.panel
                     System.Web.UI.WebControls.Label MarkaDurumu = (System.Web.UI.WebControls.Label)item.FindControl("MarkaDurumu");
                     System.Web.UI.WebControls.Label MarkaId = (System.Web.UI.WebControls.Label)item.FindControl("MarkaId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("MarkaListesi");
-                    System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("MarkaSilme");
+                    System.Web.UI.WebControls.Label MarkaSilme = (System.Web.UI.WebControls.Label)item.FindControl("MarkaSilme");
                     baglanti.Open();
                     SqlCommand tmGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
                     tmGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = MarkaId.Text;
@@ -532,7 +532,7 @@ namespace LorveRia.panel
                             MarkaDurumu.Text = "Pasif";
                             Aktif.Visible = true;
                             TableKontrol.Style.Add("opacity", "0.5");
-                            Bak_Sil.Visible = false;
+                            MarkaSilme.Visible = false;
                         }
                         tm.Close();
                     }
@@ -661,7 +661,7 @@ namespace LorveRia.panel
                     System.Web.UI.WebControls.Label GrupDurumu = (System.Web.UI.WebControls.Label)item.FindControl("GrupDurumu");
                     System.Web.UI.WebControls.Label GrupId = (System.Web.UI.WebControls.Label)item.FindControl("GrupId");
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("GrupListesi");
-                    System.Web.UI.WebControls.Label Bak_Sil = (System.Web.UI.WebControls.Label)item.FindControl("GrupSilme");
+                    System.Web.UI.WebControls.Label GrupSilme = (System.Web.UI.WebControls.Label)item.FindControl("GrupSilme");
                     baglanti.Open();
                     SqlCommand tmGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
                     tmGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = GrupId.Text;
@@ -679,7 +679,7 @@ namespace LorveRia.panel
                             GrupDurumu.Text = "Pasif";
                             Aktif.Visible = true;
                             TableKontrol.Style.Add("opacity", "0.5");
-                            Bak_Sil.Visible = false;
+                            GrupSilme.Visible = false;
                         }
                         tm.Close();
                     }
