@@ -398,11 +398,11 @@ namespace LorveRia.panel
                     baglanti.Open();
                     SqlCommand BakGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
                     BakGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = Request.QueryString["tip_edit"];
-                    SqlDataReader bgaktif = BakGetir.ExecuteReader();
-                    if (bgaktif.Read())
+                    SqlDataReader oku = BakGetir.ExecuteReader();
+                    if (oku.Read())
                     {
-                        TipAdi.Text = bgaktif["sersat_tip_adi"].ToString();
-                        bgaktif.Close();
+                        TipAdi.Text = oku["sersat_tip_adi"].ToString();
+                        oku.Close();
                     }
                     baglanti.Close();
                 }
@@ -547,11 +547,11 @@ namespace LorveRia.panel
                     baglanti.Open();
                     SqlCommand BakGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
                     BakGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = Request.QueryString["marka_edit"];
-                    SqlDataReader bgaktif = BakGetir.ExecuteReader();
-                    if (bgaktif.Read())
+                    SqlDataReader oku = BakGetir.ExecuteReader();
+                    if (oku.Read())
                     {
-                        MarkaAdi.Text = bgaktif["sersat_marka_adi"].ToString();
-                        bgaktif.Close();
+                        MarkaAdi.Text = oku["sersat_marka_adi"].ToString();
+                        oku.Close();
                     }
                     baglanti.Close();
                 }
@@ -694,11 +694,11 @@ namespace LorveRia.panel
                     baglanti.Open();
                     SqlCommand BakGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
                     BakGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = Request.QueryString["grup_edit"];
-                    SqlDataReader bgaktif = BakGetir.ExecuteReader();
-                    if (bgaktif.Read())
+                    SqlDataReader oku = BakGetir.ExecuteReader();
+                    if (oku.Read())
                     {
-                        GrupAdi.Text = bgaktif["sersat_grup_adi"].ToString();
-                        bgaktif.Close();
+                        GrupAdi.Text = oku["sersat_grup_adi"].ToString();
+                        oku.Close();
                     }
                     baglanti.Close();
                 }
