@@ -338,14 +338,14 @@ namespace LorveRia.panel
 
                 // Tip Listeleme Sayfası Repeater Açılımı
                 baglanti.Open();
-                SqlCommand BakListeleme = new SqlCommand("SELECT * FROM sersat_tip_tablosu", baglanti);
+                SqlCommand TipListeleme = new SqlCommand("SELECT * FROM sersat_tip_tablosu", baglanti);
                 try
                 {
-                    SqlDataReader BakListe;
-                    BakListe = BakListeleme.ExecuteReader();
-                    TipRepet.DataSource = BakListe;
+                    SqlDataReader TipListe;
+                    TipListe = TipListeleme.ExecuteReader();
+                    TipRepet.DataSource = TipListe;
                     TipRepet.DataBind();
-                    BakListe.Close();
+                    TipListe.Close();
 
                 }
                 catch
@@ -396,9 +396,9 @@ namespace LorveRia.panel
                     TipEkle.Visible = false;
                     TipGuncelle.Visible = true;
                     baglanti.Open();
-                    SqlCommand BakGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
-                    BakGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = Request.QueryString["tip_edit"];
-                    SqlDataReader oku = BakGetir.ExecuteReader();
+                    SqlCommand TipGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
+                    TipGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = Request.QueryString["tip_edit"];
+                    SqlDataReader oku = TipGetir.ExecuteReader();
                     if (oku.Read())
                     {
                         TipAdi.Text = oku["sersat_tip_adi"].ToString();
@@ -487,14 +487,14 @@ namespace LorveRia.panel
 
                 // Marka Listeleme Sayfası Repeater Açılımı
                 baglanti.Open();
-                SqlCommand BakListeleme = new SqlCommand("SELECT * FROM sersat_marka_tablosu", baglanti);
+                SqlCommand MarkaListeleme = new SqlCommand("SELECT * FROM sersat_marka_tablosu", baglanti);
                 try
                 {
-                    SqlDataReader BakListe;
-                    BakListe = BakListeleme.ExecuteReader();
-                    MarkaRepet.DataSource = BakListe;
+                    SqlDataReader MarkaListe;
+                    MarkaListe = MarkaListeleme.ExecuteReader();
+                    MarkaRepet.DataSource = MarkaListe;
                     MarkaRepet.DataBind();
-                    BakListe.Close();
+                    MarkaListe.Close();
 
                 }
                 catch
@@ -545,9 +545,9 @@ namespace LorveRia.panel
                     MarkaEkle.Visible = false;
                     MarkaGuncelle.Visible = true;
                     baglanti.Open();
-                    SqlCommand BakGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
-                    BakGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = Request.QueryString["marka_edit"];
-                    SqlDataReader oku = BakGetir.ExecuteReader();
+                    SqlCommand MarkaGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
+                    MarkaGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = Request.QueryString["marka_edit"];
+                    SqlDataReader oku = MarkaGetir.ExecuteReader();
                     if (oku.Read())
                     {
                         MarkaAdi.Text = oku["sersat_marka_adi"].ToString();
@@ -634,14 +634,14 @@ namespace LorveRia.panel
 
                 // Grup Listeleme Sayfası Repeater Açılımı
                 baglanti.Open();
-                SqlCommand BakListeleme = new SqlCommand("SELECT * FROM sersat_grup_tablosu", baglanti);
+                SqlCommand GrupListeleme = new SqlCommand("SELECT * FROM sersat_grup_tablosu", baglanti);
                 try
                 {
-                    SqlDataReader BakListe;
-                    BakListe = BakListeleme.ExecuteReader();
-                    GrupRepet.DataSource = BakListe;
+                    SqlDataReader GrupListe;
+                    GrupListe = GrupListeleme.ExecuteReader();
+                    GrupRepet.DataSource = GrupListe;
                     GrupRepet.DataBind();
-                    BakListe.Close();
+                    GrupListe.Close();
 
                 }
                 catch
@@ -692,9 +692,9 @@ namespace LorveRia.panel
                     GrupEkle.Visible = false;
                     GrupGuncelle.Visible = true;
                     baglanti.Open();
-                    SqlCommand BakGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
-                    BakGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = Request.QueryString["grup_edit"];
-                    SqlDataReader oku = BakGetir.ExecuteReader();
+                    SqlCommand GrupGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
+                    GrupGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = Request.QueryString["grup_edit"];
+                    SqlDataReader oku = GrupGetir.ExecuteReader();
                     if (oku.Read())
                     {
                         GrupAdi.Text = oku["sersat_grup_adi"].ToString();
