@@ -410,14 +410,14 @@ namespace LorveRia.panel
             string strcon = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglanti = new SqlConnection(strcon);
             baglanti.Open();
-            SqlCommand DestekEkle = new SqlCommand("INSERT INTO vltalep_tablosu (vltalep_baslik, vltalep_aciklama, vltalep_durumu, vltalep_tarihi , vltalep_yapildimi)" +
+            SqlCommand talepEkle = new SqlCommand("INSERT INTO vltalep_tablosu (vltalep_baslik, vltalep_aciklama, vltalep_durumu, vltalep_tarihi , vltalep_yapildimi)" +
                                                  "VALUES(@vltalep_baslik, @vltalep_aciklama, @vltalep_durumu, @vltalep_tarihi, @vltalep_yapildimi)", baglanti);
-            DestekEkle.Parameters.AddWithValue("@vltalep_baslik", TalepBasligi.Text);
-            DestekEkle.Parameters.AddWithValue("@vltalep_aciklama", TalepIcerigi.InnerText);
-            DestekEkle.Parameters.AddWithValue("@vltalep_durumu", 1);
-            DestekEkle.Parameters.AddWithValue("@vltalep_tarihi", DateTime.Now.ToString("MM.dd.yyyy"));
-            DestekEkle.Parameters.AddWithValue("@vltalep_yapildimi", 0);
-            DestekEkle.ExecuteNonQuery();
+            talepEkle.Parameters.AddWithValue("@vltalep_baslik", TalepBasligi.Text);
+            talepEkle.Parameters.AddWithValue("@vltalep_aciklama", TalepIcerigi.InnerText);
+            talepEkle.Parameters.AddWithValue("@vltalep_durumu", 1);
+            talepEkle.Parameters.AddWithValue("@vltalep_tarihi", DateTime.Now.ToString("MM.dd.yyyy"));
+            talepEkle.Parameters.AddWithValue("@vltalep_yapildimi", 0);
+            talepEkle.ExecuteNonQuery();
             baglanti.Close();
             Uyari.Text = "<div class=\"alert alert-success text-center\">Talebiniz Başarıyla Eklendi!</div>";
         }
