@@ -71,9 +71,9 @@ namespace LorveRia.panel
 
 
                     baglanti.Open();
-                    SqlCommand dr = new SqlCommand("Select * From  vldestek_tablosu Where vldestek=@vldestek", baglanti);
-                    dr.Parameters.Add("@vldestek", System.Data.SqlDbType.VarChar).Value = DestekId.Text;
-                    SqlDataReader data = dr.ExecuteReader();
+                    SqlCommand komutGetir = new SqlCommand("Select * From  vldestek_tablosu Where vldestek=@vldestek", baglanti);
+                    komutGetir.Parameters.Add("@vldestek", System.Data.SqlDbType.VarChar).Value = DestekId.Text;
+                    SqlDataReader data = komutGetir.ExecuteReader();
                     if (data.Read())
                     {
                         if (data["vldestek_durumu"].ToString() == "1")
@@ -192,9 +192,9 @@ namespace LorveRia.panel
 
 
                     baglanti.Open();
-                    SqlCommand dr = new SqlCommand("Select * From  vltalep_tablosu Where vltalep_id=@vltalep_id", baglanti);
-                    dr.Parameters.Add("@vltalep_id", System.Data.SqlDbType.VarChar).Value = TalepId.Text;
-                    SqlDataReader data = dr.ExecuteReader();
+                    SqlCommand komutGetir = new SqlCommand("Select * From  vltalep_tablosu Where vltalep_id=@vltalep_id", baglanti);
+                    komutGetir.Parameters.Add("@vltalep_id", System.Data.SqlDbType.VarChar).Value = TalepId.Text;
+                    SqlDataReader data = komutGetir.ExecuteReader();
                     if (data.Read())
                     {
                         HtmlControl yapilincakontrol = ((HtmlControl)item.FindControl("yapılınca"));
@@ -304,9 +304,9 @@ namespace LorveRia.panel
                         SqlConnection baglanti = new SqlConnection(strcon);
                         baglanti.Open();
 
-                        SqlCommand dr = new SqlCommand("Select * From  vldestek_tablosu Where vldestek=@vldestek", baglanti);
-                        dr.Parameters.Add("@vldestek", System.Data.SqlDbType.VarChar).Value = Request.QueryString["destek_edit"];
-                        SqlDataReader data = dr.ExecuteReader();
+                        SqlCommand komutGetir = new SqlCommand("Select * From  vldestek_tablosu Where vldestek=@vldestek", baglanti);
+                        komutGetir.Parameters.Add("@vldestek", System.Data.SqlDbType.VarChar).Value = Request.QueryString["destek_edit"];
+                        SqlDataReader data = komutGetir.ExecuteReader();
                         if (data.Read())
                         {
                             DestekBasligi.Text = data["vldestek_baslik"].ToString();
@@ -336,9 +336,9 @@ namespace LorveRia.panel
                         SqlConnection baglanti = new SqlConnection(strcon);
                         baglanti.Open();
 
-                        SqlCommand dr = new SqlCommand("Select * From  vltalep_tablosu Where vltalep_id=@vltalep_id", baglanti);
-                        dr.Parameters.Add("@vltalep_id", System.Data.SqlDbType.VarChar).Value = Request.QueryString["talep_edit"];
-                        SqlDataReader data = dr.ExecuteReader();
+                        SqlCommand komutGetir = new SqlCommand("Select * From  vltalep_tablosu Where vltalep_id=@vltalep_id", baglanti);
+                        komutGetir.Parameters.Add("@vltalep_id", System.Data.SqlDbType.VarChar).Value = Request.QueryString["talep_edit"];
+                        SqlDataReader data = komutGetir.ExecuteReader();
                         if (data.Read())
                         {
                             TalepBasligi.Text = data["vltalep_baslik"].ToString();
