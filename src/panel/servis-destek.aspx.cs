@@ -138,11 +138,11 @@ namespace LorveRia.panel
 
                 if (Request.QueryString["aktif"] == "tamam")
                 {
-                    string destekPasif = Request.QueryString["destek_id"];
+                    string destekAktif = Request.QueryString["destek_id"];
                     baglanti.Open();
                     SqlCommand komutAktif = new SqlCommand("UPDATE vldestek_tablosu SET vldestek_durumu=@vldestek_durumu Where vldestek=@vldestek", baglanti);
                     komutAktif.Parameters.AddWithValue("@vldestek_durumu", 1);
-                    komutAktif.Parameters.AddWithValue("@vldestek", destekPasif);
+                    komutAktif.Parameters.AddWithValue("@vldestek", destekAktif);
                     komutAktif.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("vldestek?islem=tamam&destek=aktif");
@@ -278,11 +278,11 @@ namespace LorveRia.panel
 
                 if (Request.QueryString["aktif"] == "tamam")
                 {
-                    string talepPasif = Request.QueryString["talep_id"];
+                    string talepAktif = Request.QueryString["talep_id"];
                     baglanti.Open();
                     SqlCommand komutAktif = new SqlCommand("UPDATE vltalep_tablosu SET vltalep_durumu=@vltalep_durumu Where vltalep_id=@vltalep_id", baglanti);
                     komutAktif.Parameters.AddWithValue("@vltalep_durumu", 1);
-                    komutAktif.Parameters.AddWithValue("@vltalep_id", talepPasif);
+                    komutAktif.Parameters.AddWithValue("@vltalep_id", talepAktif);
                     komutAktif.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("vltalep?islem=tamam&talep=aktif");
