@@ -367,12 +367,12 @@ namespace LorveRia.panel
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("TipListesi");
                     System.Web.UI.WebControls.Label TipSilme = (System.Web.UI.WebControls.Label)item.FindControl("TipSilme");
                     baglanti.Open();
-                    SqlCommand tmGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
-                    tmGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = TipId.Text;
-                    SqlDataReader tm = tmGetir.ExecuteReader();
-                    if (tm.Read())
+                    SqlCommand TipGetir = new SqlCommand("Select * From  sersat_tip_tablosu Where sersat_tip_id=@sersat_tip_id", baglanti);
+                    TipGetir.Parameters.Add("@sersat_tip_id", SqlDbType.VarChar).Value = TipId.Text;
+                    SqlDataReader oku = TipGetir.ExecuteReader();
+                    if (oku.Read())
                     {
-                        if (tm["sersat_tip_durum"].ToString() == "1")
+                        if (oku["sersat_tip_durum"].ToString() == "1")
                         {
                             TipDurumu.Text = "Aktif";
                             Pasif.Visible = true;
@@ -385,7 +385,7 @@ namespace LorveRia.panel
                             TableKontrol.Style.Add("opacity", "0.5");
                             TipSilme.Visible = false;
                         }
-                        tm.Close();
+                        oku.Close();
                     }
                     baglanti.Close();
                 }
@@ -516,12 +516,12 @@ namespace LorveRia.panel
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("MarkaListesi");
                     System.Web.UI.WebControls.Label MarkaSilme = (System.Web.UI.WebControls.Label)item.FindControl("MarkaSilme");
                     baglanti.Open();
-                    SqlCommand tmGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
-                    tmGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = MarkaId.Text;
-                    SqlDataReader tm = tmGetir.ExecuteReader();
-                    if (tm.Read())
+                    SqlCommand MarkaGetir = new SqlCommand("Select * From  sersat_marka_tablosu Where sersat_marka_id=@sersat_marka_id", baglanti);
+                    MarkaGetir.Parameters.Add("@sersat_marka_id", SqlDbType.VarChar).Value = MarkaId.Text;
+                    SqlDataReader oku = MarkaGetir.ExecuteReader();
+                    if (oku.Read())
                     {
-                        if (tm["sersat_marka_durumu"].ToString() == "1")
+                        if (oku["sersat_marka_durumu"].ToString() == "1")
                         {
                             MarkaDurumu.Text = "Aktif";
                             Pasif.Visible = true;
@@ -534,7 +534,7 @@ namespace LorveRia.panel
                             TableKontrol.Style.Add("opacity", "0.5");
                             MarkaSilme.Visible = false;
                         }
-                        tm.Close();
+                        oku.Close();
                     }
                     baglanti.Close();
                 }
@@ -663,12 +663,12 @@ namespace LorveRia.panel
                     HtmlControl TableKontrol = (HtmlControl)item.FindControl("GrupListesi");
                     System.Web.UI.WebControls.Label GrupSilme = (System.Web.UI.WebControls.Label)item.FindControl("GrupSilme");
                     baglanti.Open();
-                    SqlCommand tmGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
-                    tmGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = GrupId.Text;
-                    SqlDataReader tm = tmGetir.ExecuteReader();
-                    if (tm.Read())
+                    SqlCommand GrupGetir = new SqlCommand("Select * From  sersat_grup_tablosu Where sersat_grup_id=@sersat_grup_id", baglanti);
+                    GrupGetir.Parameters.Add("@sersat_grup_id", SqlDbType.VarChar).Value = GrupId.Text;
+                    SqlDataReader oku = GrupGetir.ExecuteReader();
+                    if (oku.Read())
                     {
-                        if (tm["sersat_grup_durum"].ToString() == "1")
+                        if (oku["sersat_grup_durum"].ToString() == "1")
                         {
                             GrupDurumu.Text = "Aktif";
                             Pasif.Visible = true;
@@ -681,7 +681,7 @@ namespace LorveRia.panel
                             TableKontrol.Style.Add("opacity", "0.5");
                             GrupSilme.Visible = false;
                         }
-                        tm.Close();
+                        oku.Close();
                     }
                     baglanti.Close();
                 }
