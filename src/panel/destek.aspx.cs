@@ -264,7 +264,7 @@ namespace LorveRia.panel
                     Label pasif = (Label)item.FindControl("pasif");
                     Label MenuDurumu = (Label)item.FindControl("MenuDurumu");
                     Label menuid = (Label)item.FindControl("MenuID");
-                    HtmlControl MenuID = (HtmlControl)item.FindControl("MenuListesi");
+                    HtmlControl MenuListesi = (HtmlControl)item.FindControl("MenuListesi");
                     Label MenuSilme = (Label)item.FindControl("MenuSilme");
 
                     con.Open();
@@ -280,13 +280,13 @@ namespace LorveRia.panel
                         {
                             MenuDurumu.Text = "Aktif";
                             pasif.Visible = true;
-                            MenuID.Style.Add("opacity", "1");
+                            MenuListesi.Style.Add("opacity", "1");
                         }
                         else
                         {
                             MenuDurumu.Text = "Pasif";
                             aktif.Visible = true;
-                            MenuID.Style.Add("opacity", "0.5");
+                            MenuListesi.Style.Add("opacity", "0.5");
                             MenuSilme.Visible = false;
                         }
                         reader.Close();
