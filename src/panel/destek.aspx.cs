@@ -461,9 +461,9 @@ namespace LorveRia.panel
 
                 if (Request.QueryString["silme"] == "tamam")
                 {
-                    string ilanbul = Request.QueryString["sss_sil"];
+                    string sssid = Request.QueryString["sss_sil"];
                     SqlCommand komut = new SqlCommand("DELETE FROM sss_tablosu WHERE sss_id=@sss_id ", con);
-                    komut.Parameters.AddWithValue("@sss_id", ilanbul);
+                    komut.Parameters.AddWithValue("@sss_id", sssid);
                     con.Open();
                     komut.ExecuteNonQuery();
                     con.Close();
@@ -472,12 +472,12 @@ namespace LorveRia.panel
 
                 if (Request.QueryString["pasif"] == "tamam")
                 {
-                    string destekid = Request.QueryString["sss_id"];
+                    string sssid = Request.QueryString["sss_id"];
 
                     con.Open();
                     SqlCommand Komut1 = new SqlCommand("UPDATE sss_tablosu SET sss_durum=@sss_durum Where sss_id=@sss_id", con);
                     Komut1.Parameters.AddWithValue("@sss_durum", 0);
-                    Komut1.Parameters.AddWithValue("@sss_id", destekid);
+                    Komut1.Parameters.AddWithValue("@sss_id", sssid);
                     Komut1.ExecuteNonQuery();
                     con.Close();
 
@@ -485,12 +485,12 @@ namespace LorveRia.panel
                 }
                 if (Request.QueryString["aktif"] == "tamam")
                 {
-                    string destekid = Request.QueryString["sss_id"];
+                    string sssid = Request.QueryString["sss_id"];
 
                     con.Open();
                     SqlCommand Komut1 = new SqlCommand("UPDATE sss_tablosu SET sss_durum=@sss_durum Where sss_id=@sss_id", con);
                     Komut1.Parameters.AddWithValue("@sss_durum", 1);
-                    Komut1.Parameters.AddWithValue("@sss_id", destekid);
+                    Komut1.Parameters.AddWithValue("@sss_id", sssid);
                     Komut1.ExecuteNonQuery();
                     con.Close();
 
