@@ -141,9 +141,9 @@ namespace LorveRia.panel
 
                 if (Request.QueryString["silme"] == "tamam")
                 {
-                    string ilanbul = Request.QueryString["destek_sil"];
+                    string destekid = Request.QueryString["destek_sil"];
                     SqlCommand komut = new SqlCommand("DELETE FROM destek_tablosu WHERE destek_id=@destek_id ", con);
-                    komut.Parameters.AddWithValue("@destek_id", ilanbul);
+                    komut.Parameters.AddWithValue("@destek_id", destekid);
                     con.Open();
                     komut.ExecuteNonQuery();
                     con.Close();
