@@ -871,7 +871,7 @@ namespace LorveRia.panel
 
                 if (reader.Read())
                 {
-                    image = (reader["destek_resmi"].ToString());
+                    image = reader["destek_resmi"].ToString();
                 }
                 con.Close();
             }
