@@ -489,7 +489,7 @@ namespace LorveRia.panel
         {
             string baglantibilgisi = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglan = new SqlConnection(baglantibilgisi);
-            string belge_kodu = String.Format("{0:d9}", (DateTime.Now.Ticks / 10) % 1000000000);
+            string video_kodu = String.Format("{0:d9}", (DateTime.Now.Ticks / 10) % 1000000000);
             string dosyaadi = Guid.NewGuid().ToString();
             string resimlink = "";
             if (VideoImage.HasFile && ResimDosyasiMi(VideoImage.FileName))
@@ -521,7 +521,7 @@ namespace LorveRia.panel
             komut.Parameters.AddWithValue("@video_genislik", VideoGenisliks.SelectedItem.Value);
             komut.Parameters.AddWithValue("@video_yukseklik", VideoYuksekliks.SelectedItem.Value);
             komut.Parameters.AddWithValue("@video_durumu", VideoDurumu.SelectedValue);
-            komut.Parameters.AddWithValue("@video_kodu", belge_kodu);
+            komut.Parameters.AddWithValue("@video_kodu", video_kodu);
             komut.ExecuteNonQuery();
             baglan.Close();
             Response.Redirect("tanitim-filmi-ekle?islem=tamam");
