@@ -177,9 +177,9 @@ namespace LorveRia.panel
                 }
                 if (Request.QueryString["silme"] == "tamam")
                 {
-                    string tursil = Request.QueryString["tur_sil"];
+                    string videosil = Request.QueryString["tur_sil"];
                     SqlCommand komut = new SqlCommand("DELETE FROM video_tablosu WHERE video_id=@tur_id ", baglan);
-                    komut.Parameters.AddWithValue("@tur_id", tursil);
+                    komut.Parameters.AddWithValue("@tur_id", videosil);
                     baglan.Open();
                     komut.ExecuteNonQuery();
                     baglan.Close();
