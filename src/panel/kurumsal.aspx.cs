@@ -128,7 +128,6 @@ namespace LorveRia.panel
                     Label LPasif = (Label)item.FindControl("pasif");
                     Label LVideoDurmu = (Label)item.FindControl("VideoDurumu");
                     Label LVideoId = (Label)item.FindControl("VideoId");
-                    Label YVideoSilme = (Label)item.FindControl("TurSilme");
                     HtmlControl Htable = (HtmlControl)item.FindControl("TableKontrol");
 
                     baglan.Open();
