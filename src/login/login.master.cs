@@ -9,7 +9,6 @@ namespace LorveRia.login
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            HttpCookie cerez = Request.Cookies["moderncerez"];
 
             if (Request.Cookies["moderncerez"] != null)
             {
