@@ -15,8 +15,8 @@ namespace LorveRia.panel
         {
             if (Request.FilePath == "/panel/seo")
             {
-                string connectionFunction = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
-                SqlConnection baglanti = new SqlConnection(connectionFunction);
+                string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
+                SqlConnection baglanti = new SqlConnection(connectionString);
                 if (!IsPostBack)
                 {
                     if (Request.QueryString["ID"] == "1")
@@ -97,8 +97,8 @@ namespace LorveRia.panel
         }
         protected void SeoKaydet_ServerClick(object sender, EventArgs e)
         {
-            string connectionFunction = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
-            SqlConnection baglanti = new SqlConnection(connectionFunction);
+            string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
+            SqlConnection baglanti = new SqlConnection(connectionString);
             baglanti.Open();
             SqlCommand EkleKomutu = new SqlCommand("INSERT INTO seo_tablosus (seo_sayfa_text, seo_sayfasi_id, seo_baslik, seo_aciklama, seo_durumu, seo_key)" +
             "VALUES(@seo_sayfa_text, @seo_sayfasi_id, @seo_baslik, @seo_aciklama, @seo_durumu, @seo_key)", baglanti);
@@ -122,8 +122,8 @@ namespace LorveRia.panel
 
         protected void SeoGuncelle_ServerClick(object sender, EventArgs e)
         {
-            string connectionFunction = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
-            SqlConnection baglanti = new SqlConnection(connectionFunction);
+            string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
+            SqlConnection baglanti = new SqlConnection(connectionString);
             baglanti.Open();
             SqlCommand GuncellemeKomutu = new SqlCommand("UPDATE seo_tablosus " +
                                                     "SET seo_sayfa_text=@seo_sayfa_text, seo_sayfasi_id=@seo_sayfasi_id, seo_baslik=@seo_baslik, seo_aciklama=@seo_aciklama , seo_durumu=@seo_durumu, seo_key=@seo_key Where seo_sayfasi_id=@secili_sayfa_id", baglanti);
