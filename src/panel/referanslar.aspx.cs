@@ -173,12 +173,12 @@ namespace LorveRia.panel
 
         protected void ReferansEkle_ServerClick(object sender, EventArgs e)
         {
-            string ReferansEkleCookie = Guid.NewGuid().ToString();
+            string rastgele = Guid.NewGuid().ToString();
             string rsmekle = "";
             if (ReferansResim.HasFile && guncel.ResimUzantisiGecerli(ReferansResim.FileName))
             {
-                ReferansResim.SaveAs(Server.MapPath("../img/referans/") + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName));
-                rsmekle = "../img/referans/" + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName);
+                ReferansResim.SaveAs(Server.MapPath("../img/referans/") + rastgele + System.IO.Path.GetExtension(ReferansResim.FileName));
+                rsmekle = "../img/referans/" + rastgele + System.IO.Path.GetExtension(ReferansResim.FileName);
             }
 
             string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
@@ -200,12 +200,12 @@ namespace LorveRia.panel
         {
             string connectionString = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglanti = new SqlConnection(connectionString);
-            string ReferansEkleCookie = Guid.NewGuid().ToString();
+            string rastgele = Guid.NewGuid().ToString();
             string rsmekle = "";
             if (ReferansResim.HasFile && guncel.ResimUzantisiGecerli(ReferansResim.FileName))
             {
-                ReferansResim.SaveAs(Server.MapPath("../img/referans/") + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName));
-                rsmekle = "../img/referans/" + ReferansEkleCookie + System.IO.Path.GetExtension(ReferansResim.FileName);
+                ReferansResim.SaveAs(Server.MapPath("../img/referans/") + rastgele + System.IO.Path.GetExtension(ReferansResim.FileName));
+                rsmekle = "../img/referans/" + rastgele + System.IO.Path.GetExtension(ReferansResim.FileName);
             }
             else
             {
