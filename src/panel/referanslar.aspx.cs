@@ -100,22 +100,22 @@ namespace LorveRia.panel
                 }
                 if (Request.QueryString["pasif"] == "tamam")
                 {
-                    string pasif = Request.QueryString["referans_id"];
+                    string referans_id = Request.QueryString["referans_id"];
                     baglanti.Open();
                     SqlCommand GuncellemeKomutu1 = new SqlCommand("UPDATE referans_tablosu SET referans_durum=@referans_durum Where referans_id=@referans_id", baglanti);
                     GuncellemeKomutu1.Parameters.AddWithValue("@referans_durum", 0);
-                    GuncellemeKomutu1.Parameters.Add("@referans_id", SqlDbType.VarChar).Value = (object)pasif ?? DBNull.Value;
+                    GuncellemeKomutu1.Parameters.Add("@referans_id", SqlDbType.VarChar).Value = (object)referans_id ?? DBNull.Value;
                     GuncellemeKomutu1.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("referanslar?islem=tamam&referans=pasif");
                 }
                 if (Request.QueryString["aktif"] == "tamam")
                 {
-                    string aktif = Request.QueryString["referans_id"];
+                    string referans_id = Request.QueryString["referans_id"];
                     baglanti.Open();
                     SqlCommand GuncellemeKomutu2 = new SqlCommand("UPDATE referans_tablosu SET referans_durum=@referans_durum Where referans_id=@referans_id", baglanti);
                     GuncellemeKomutu2.Parameters.AddWithValue("@referans_durum", 1);
-                    GuncellemeKomutu2.Parameters.Add("@referans_id", SqlDbType.VarChar).Value = (object)aktif ?? DBNull.Value;
+                    GuncellemeKomutu2.Parameters.Add("@referans_id", SqlDbType.VarChar).Value = (object)referans_id ?? DBNull.Value;
                     GuncellemeKomutu2.ExecuteNonQuery();
                     baglanti.Close();
                     Response.Redirect("referanslar?islem=tamam&referans=aktif");
