@@ -49,12 +49,12 @@ namespace LorveRia.panel
             string connection = ConfigurationManager.ConnectionStrings["baglanti"].ConnectionString;
             SqlConnection baglanti = new SqlConnection(connection);
             baglanti.Open();
-            SqlCommand insert = new SqlCommand("UPDATE kvkk_tablosu SET kvkk_baslik=@kvkk_baslik , kvkk_icerik=@kvkk_icerik Where kvkk_id=1", baglanti);
+            SqlCommand GuncellemeKomutu = new SqlCommand("UPDATE kvkk_tablosu SET kvkk_baslik=@kvkk_baslik , kvkk_icerik=@kvkk_icerik Where kvkk_id=1", baglanti);
 
-            insert.Parameters.AddWithValue("@kvkk_baslik", KvkkBaslik.Text);
-            insert.Parameters.AddWithValue("@kvkk_icerik", KvkkIcerik.InnerText);
+            GuncellemeKomutu.Parameters.AddWithValue("@kvkk_baslik", KvkkBaslik.Text);
+            GuncellemeKomutu.Parameters.AddWithValue("@kvkk_icerik", KvkkIcerik.InnerText);
 
-            insert.ExecuteNonQuery();
+            GuncellemeKomutu.ExecuteNonQuery();
             baglanti.Close();
 
             Response.Redirect("/panel/yasal?belge_id=1&kvkk=guncellendi");
