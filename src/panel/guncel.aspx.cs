@@ -44,7 +44,7 @@ namespace LorveRia.panel
                     Label pasif = (Label)item.FindControl("pasif");
                     Label status = (Label)item.FindControl("HaberDurumu");
                     Label id = (Label)item.FindControl("HaberId");
-                    HtmlControl link = (HtmlControl)item.FindControl("TableKontrol");
+                    HtmlControl Table = (HtmlControl)item.FindControl("TableKontrol");
 
                     baglan.Open();
                     SqlCommand read = new SqlCommand("Select * From haber_tablosu Where haber_id=@haber_id", baglan);
@@ -57,13 +57,13 @@ namespace LorveRia.panel
                         {
                             status.Text = "Aktif";
                             pasif.Visible = true;
-                            link.Style.Add("opacity", "1");
+                            Table.Style.Add("opacity", "1");
                         }
                         else
                         {
                             status.Text = "Pasif";
                             aktif.Visible = true;
-                            link.Style.Add("opacity", "0.5");
+                            Table.Style.Add("opacity", "0.5");
                         }
                         dr4.Close();
                     }
