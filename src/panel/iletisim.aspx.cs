@@ -43,7 +43,7 @@ namespace LorveRia.panel
                     Label aktif = (Label)item.FindControl("aktif");
                     Label pasif = (Label)item.FindControl("pasif");
                     Label id = (Label)item.FindControl("FirmaId");
-                    HtmlControl status = (HtmlControl)item.FindControl("TableKontrol");
+                    HtmlControl Table = (HtmlControl)item.FindControl("TableKontrol");
 
 
 
@@ -60,12 +60,12 @@ namespace LorveRia.panel
                         if (dr4["firma_durumu"].ToString() == "1")
                         {
                             pasif.Visible = true;
-                            status.Style.Add("opacity", "1");
+                            Table.Style.Add("opacity", "1");
                         }
                         else
                         {
                             aktif.Visible = true;
-                            status.Style.Add("opacity", "0.5");
+                            Table.Style.Add("opacity", "0.5");
                         }
                         dr4.Close();
                     }
