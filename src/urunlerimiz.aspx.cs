@@ -621,7 +621,7 @@ namespace LorveRia
 
                         // These visibility steps run in order for each value, so later lines
                         // override earlier ones. For 849418013 the capacity panel ends up hidden
-                        // at 596, and the kind panel is shown unless grup is 197514574.
+                        // by the last check below, and the kind panel is shown unless grup is 197514574.
                         if (word == "849418013")
                         {
                             CinsDIV.Visible = true;
@@ -1123,7 +1123,7 @@ namespace LorveRia
                 //Slide Resim
                 conn.Open();
                 // Rows with a NULL or empty image are filtered out so the slider gets no blank
-                // slides. The same query is run again for the zoom view at 1073.
+                // slides. The same query is run again for the zoom view below.
                 SqlCommand cmdsqlslide = new SqlCommand("SELECT * FROM urun_slide_resim WHERE urun_slide_resim IS NOT NULL and urun_slide_kodu=@urun_slide_kodu AND LEN(urun_slide_resim)>0", conn);
                 cmdsqlslide.Parameters.Add("@urun_slide_kodu", System.Data.SqlDbType.VarChar).Value = urun_slide_kodu;
                 try
@@ -1997,7 +1997,7 @@ namespace LorveRia
             {
                 int Count;
                 // Parses the same value a second time. A non-numeric urun-yukle has already thrown
-                // at 1841.
+                // above.
                 Count = int.Parse(Request.QueryString["urun-yukle"]);
                 urunyukle = (Count + 1).ToString();
             }
