@@ -312,9 +312,9 @@ namespace LorveRia
                     // This is the same number Split('/') returns below.
                     int Toplam = gelen.Length - gelen.Replace("/", "").Length + 1;
                     string[] words = gelen.Split('/');
-                    bool Oilkdeger = false;
-                    bool Osonrakideger = false;
-                    bool OBirdenfazla = false;
+                    bool IlkKosul = false;
+                    bool TekDeger = false;
+                    bool ParantezKapat = false;
                     // The label keeps the raw value HTML-encoded for display. Its text also counts
                     // in the later length checks.
                     MarkaSay.Text = HttpUtility.HtmlEncode(gelen);
@@ -329,7 +329,7 @@ namespace LorveRia
                     // characters.
                     int UzunlukEsigi = ((int.Parse(markatop) * 9) + 4);
                     // Several values are grouped into one parenthesised OR list. A single value
-                    // sets Osonrakideger so it is joined with "and" or starts the Where clause.
+                    // sets TekDeger so it is joined with "and" or starts the Where clause.
                     if (Toplam > 1)
                     {
 
@@ -338,9 +338,9 @@ namespace LorveRia
                             // Used when WhereCommandQuery already holds a Where clause, so this list is
                             // joined to it.
                             WhereCommandQuery = WhereCommandQuery + " and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
 
                         }
                         else
@@ -349,17 +349,17 @@ namespace LorveRia
                             // produces " Where urun_aktif=1 and ( urun_marka_kodu = @filtre0  or
                             // urun_marka_kodu = @filtre1 )".
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
                         }
                     }
                     else
                     {
-                        Osonrakideger = true;
+                        TekDeger = true;
                     }
                     // The first value after an opened bracket is written without a connector and
-                    // clears Oilkdeger. Later values in the same list take "or". With a single
+                    // clears IlkKosul. Later values in the same list take "or". With a single
                     // value, "and" is used when WhereCommandQuery is non-empty.
                     foreach (var word in words)
                     {
@@ -367,12 +367,12 @@ namespace LorveRia
                         if (WhereCommandQuery != "")
                         {
 
-                            if (Oilkdeger)
+                            if (IlkKosul)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                Oilkdeger = false;
+                                IlkKosul = false;
                             }
-                            else if (Osonrakideger)
+                            else if (TekDeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_marka_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             }
@@ -405,7 +405,7 @@ namespace LorveRia
 
 
                     // Closes the bracket only if this block opened one.
-                    if (OBirdenfazla)
+                    if (ParantezKapat)
                     {
                         WhereCommandQuery = WhereCommandQuery + ")";
                     }
@@ -425,9 +425,9 @@ namespace LorveRia
                     string gelen = Request.QueryString["grup"].ToString();
                     int Toplam = gelen.Length - gelen.Replace("/", "").Length + 1;
                     string[] words = gelen.Split('/');
-                    bool Oilkdeger = false;
-                    bool Osonrakideger = false;
-                    bool OBirdenfazla = false;
+                    bool IlkKosul = false;
+                    bool TekDeger = false;
+                    bool ParantezKapat = false;
                     GrupSay.Text = HttpUtility.HtmlEncode(gelen);
 
 
@@ -441,21 +441,21 @@ namespace LorveRia
                         if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
-                            Oilkdeger = true;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            ParantezKapat = true;
                         }
                     }
                     else
                     {
-                        Osonrakideger = true;
+                        TekDeger = true;
                     }
                     foreach (var word in words)
                     {
@@ -463,12 +463,12 @@ namespace LorveRia
                         if (WhereCommandQuery != "")
                         {
 
-                            if (Oilkdeger)
+                            if (IlkKosul)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                Oilkdeger = false;
+                                IlkKosul = false;
                             }
-                            else if (Osonrakideger)
+                            else if (TekDeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_grup_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             }
@@ -541,7 +541,7 @@ namespace LorveRia
                     }
 
 
-                    if (OBirdenfazla)
+                    if (ParantezKapat)
                     {
                         WhereCommandQuery = WhereCommandQuery + ")";
                     }
@@ -560,9 +560,9 @@ namespace LorveRia
                     string gelen = Request.QueryString["tur"].ToString();
                     int Toplam = gelen.Length - gelen.Replace("/", "").Length + 1;
                     string[] words = gelen.Split('/');
-                    bool Oilkdeger = false;
-                    bool Osonrakideger = false;
-                    bool OBirdenfazla = false;
+                    bool IlkKosul = false;
+                    bool TekDeger = false;
+                    bool ParantezKapat = false;
                     TurSay.Text = HttpUtility.HtmlEncode(gelen);
 
 
@@ -573,22 +573,22 @@ namespace LorveRia
                         if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
                         }
                         else
                         {
                             // Opens the clause when no earlier clause was detected.
                             WhereCommandQuery = WhereCommandQuery + " where urun_aktif=1 and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
                         }
                     }
                     else
                     {
-                        Osonrakideger = true;
+                        TekDeger = true;
                     }
                     foreach (var word in words)
                     {
@@ -596,12 +596,12 @@ namespace LorveRia
                         if (WhereCommandQuery != "")
                         {
 
-                            if (Oilkdeger)
+                            if (IlkKosul)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                Oilkdeger = false;
+                                IlkKosul = false;
                             }
-                            else if (Osonrakideger)
+                            else if (TekDeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_tur_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             }
@@ -670,7 +670,7 @@ namespace LorveRia
                     }
 
 
-                    if (OBirdenfazla)
+                    if (ParantezKapat)
                     {
                         WhereCommandQuery = WhereCommandQuery + ")";
                     }
@@ -688,9 +688,9 @@ namespace LorveRia
                     string gelen = Request.QueryString["tip"].ToString();
                     int Toplam = gelen.Length - gelen.Replace("/", "").Length + 1;
                     string[] words = gelen.Split('/');
-                    bool Oilkdeger = false;
-                    bool Osonrakideger = false;
-                    bool OBirdenfazla = false;
+                    bool IlkKosul = false;
+                    bool TekDeger = false;
+                    bool ParantezKapat = false;
                     TipSay.Text = HttpUtility.HtmlEncode(gelen);
 
 
@@ -701,20 +701,20 @@ namespace LorveRia
                         if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
-                            Oilkdeger = true;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            ParantezKapat = true;
                         }
                     }
                     else
                     {
-                        Osonrakideger = true;
+                        TekDeger = true;
                     }
 
                     foreach (var word in words)
@@ -723,12 +723,12 @@ namespace LorveRia
                         if (WhereCommandQuery != "")
                         {
 
-                            if (Oilkdeger)
+                            if (IlkKosul)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                Oilkdeger = false;
+                                IlkKosul = false;
                             }
-                            else if (Osonrakideger)
+                            else if (TekDeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_tip_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             }
@@ -758,7 +758,7 @@ namespace LorveRia
                     }
 
 
-                    if (OBirdenfazla)
+                    if (ParantezKapat)
                     {
                         WhereCommandQuery = WhereCommandQuery + ")";
                     }
@@ -776,9 +776,9 @@ namespace LorveRia
                     string gelen = Request.QueryString["cins"].ToString();
                     int Toplam = gelen.Length - gelen.Replace("/", "").Length + 1;
                     string[] words = gelen.Split('/');
-                    bool Oilkdeger = false;
-                    bool Osonrakideger = false;
-                    bool OBirdenfazla = false;
+                    bool IlkKosul = false;
+                    bool TekDeger = false;
+                    bool ParantezKapat = false;
                     CinsSay.Text = HttpUtility.HtmlEncode(gelen);
 
 
@@ -793,20 +793,20 @@ namespace LorveRia
                         if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
-                            Oilkdeger = true;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            ParantezKapat = true;
                         }
                     }
                     else
                     {
-                        Osonrakideger = true;
+                        TekDeger = true;
                     }
 
                     foreach (var word in words)
@@ -815,12 +815,12 @@ namespace LorveRia
                         if (WhereCommandQuery != "")
                         {
 
-                            if (Oilkdeger)
+                            if (IlkKosul)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                Oilkdeger = false;
+                                IlkKosul = false;
                             }
-                            else if (Osonrakideger)
+                            else if (TekDeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_cins_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             }
@@ -848,7 +848,7 @@ namespace LorveRia
                     }
 
 
-                    if (OBirdenfazla)
+                    if (ParantezKapat)
                     {
                         WhereCommandQuery = WhereCommandQuery + ")";
                     }
@@ -865,9 +865,9 @@ namespace LorveRia
                     string gelen = Request.QueryString["kapasite"].ToString();
                     int Toplam = gelen.Length - gelen.Replace("/", "").Length + 1;
                     string[] words = gelen.Split('/');
-                    bool Oilkdeger = false;
-                    bool Osonrakideger = false;
-                    bool OBirdenfazla = false;
+                    bool IlkKosul = false;
+                    bool TekDeger = false;
+                    bool ParantezKapat = false;
                     KapasiteSay.Text = HttpUtility.HtmlEncode(gelen);
 
                     string ToplamFiltre = MarkaSay.Text + GrupSay.Text + gelen + CinsSay.Text + TipSay.Text + TurSay.Text;
@@ -880,21 +880,21 @@ namespace LorveRia
                         if (ToplamFiltre.Length > (gelen.Length + 1))
                         {
                             WhereCommandQuery = WhereCommandQuery + " and (";
-                            Oilkdeger = true;
-                            Osonrakideger = false;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            TekDeger = false;
+                            ParantezKapat = true;
 
                         }
                         else
                         {
                             WhereCommandQuery = WhereCommandQuery + " Where urun_aktif=1 and (";
-                            Oilkdeger = true;
-                            OBirdenfazla = true;
+                            IlkKosul = true;
+                            ParantezKapat = true;
                         }
                     }
                     else
                     {
-                        Osonrakideger = true;
+                        TekDeger = true;
                     }
 
                     foreach (var word in words)
@@ -903,12 +903,12 @@ namespace LorveRia
                         if (WhereCommandQuery != "")
                         {
 
-                            if (Oilkdeger)
+                            if (IlkKosul)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
-                                Oilkdeger = false;
+                                IlkKosul = false;
                             }
-                            else if (Osonrakideger)
+                            else if (TekDeger)
                             {
                                 WhereCommandQuery = WhereCommandQuery + " and urun_kapasite_kodu = " + FiltreParametresi(filtreDegerleri, word) + " ";
                             }
@@ -936,7 +936,7 @@ namespace LorveRia
                     }
 
 
-                    if (OBirdenfazla)
+                    if (ParantezKapat)
                     {
                         WhereCommandQuery = WhereCommandQuery + ")";
                     }
