@@ -9,7 +9,6 @@ namespace LorveRia.login
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-
             if (Request.Cookies["moderncerez"] != null)
             {
                 Response.Redirect("/panel");
